@@ -1,0 +1,53 @@
+using System.IO;
+
+namespace TORLATIX.Recognition
+{
+    internal class FileAdapter : FCEngine.IFileAdapter
+    {
+        ReadStream stream;
+        string filename;
+
+        public FileAdapter(ReadStream stream)
+        {
+            this.stream = stream;
+            this.filename = "";
+        }
+
+        public FileAdapter(ReadStream stream, string name)
+        {
+            this.stream = stream;
+            this.filename = name;
+        }
+
+        public FileAdapter(string filename)
+        {
+            this.filename = filename;
+        }
+
+        public string GetFileReference()
+        {
+            return filename;
+        }
+
+        public FCEngine.IReadStream GetFileStream()
+        {
+            return stream;
+        }
+
+        public FCEngine.FileMarshallingTypeEnum GetMarshallingType()
+        {
+            if (stream == null)
+                return FCEngine.FileMarshallingTypeEnum.FileMarshallingTypeRef;
+            else
+                return FCEngine.FileMarshallingTypeEnum.FileMarshallingTypeStream;
+        }
+
+        public Stream GetStream()
+        {
+            if (stream == null)
+                return new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
+            else
+                return stream.Stream;
+        }
+    }
+}

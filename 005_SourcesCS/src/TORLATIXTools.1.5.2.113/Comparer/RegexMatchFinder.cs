@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+
+namespace TORLATIX.Tools.Comparer
+{
+    public class RegexMatchFinder : MatchFinder 
+    {
+
+        private bool ignoreCase;
+
+        public RegexMatchFinder(bool ignoreCase)
+        {
+            this.ignoreCase = ignoreCase;
+        }
+
+        public override FindResult Find(string search, string text)
+        {
+            if (text == null)
+            {
+                return null;
+            }
+            Regex rx = new Regex(search, ignoreCase ? RegexOptions.IgnoreCase : RegexOptions.None);
+            MatchCollection mc = rx.Matches(text);
+            FindResult fr = new FindResult();
+            foreach (Match match in mc)
+            {
+                Interval[] intervals = new Interval[match.Groups.Count];
+                for (int i = 0; i < match.Groups.Count; i++)
+                {
+                    intervals[i] = new Interval(match.Groups[i].Index, match.Groups[i].Length);
+                }
+                fr.Add(new FindElement(match.Index, match.Length, intervals));
+            }
+            return fr;
+        }
+
+    }
+}
