@@ -27,7 +27,7 @@ namespace TORLATIX.Tools.Collections
             foreach (SimpleXmlTag itag in tag.Items("item"))
             {
                 itag.AssertAttr("name", "Имя элемента");
-                Set(itag.Get("name"), itag.Get());
+                Set(itag.Get("name", null), itag.Get());
             }
         }
 
@@ -40,9 +40,9 @@ namespace TORLATIX.Tools.Collections
         {
             for (int i = 0; i < Count; i++)
             {
-                tag.Add("item");
-                tag.Set("name", Name(i));
-                tag.Set(Value(Name(i)));
+                SimpleXmlTag item = tag.Add("item");
+                item.Set("name", Name(i));
+                item.Set(Value(Name(i)));
             }
         }
 

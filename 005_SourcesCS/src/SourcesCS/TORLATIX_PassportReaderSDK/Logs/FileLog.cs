@@ -30,7 +30,7 @@ namespace TORLATIX.Tools.Logs
                     var path = Path.Combine(dir, eventSource + ".log");
 
                     Directory.CreateDirectory(dir);
-                    var f = File.Open(path, reset ? FileMode.Create : FileMode.Append, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    var f = File.Open(path, reset ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                     f.Seek(0, SeekOrigin.End);
                     file = new StreamWriter(f);
 

@@ -1,0 +1,77 @@
+#!/bin/bash
+# Устанавливает всё, что нужно для сборки и тестов (Mono, 32-битный Mono, пакеты заглушек),
+# собирает решение и запускает тесты под 32-битным Mono с MONO_IOMAP=all.
+#   ./build.sh          - установка, сборка, тесты
+#   ./build.sh install  - только установка
+#   ./build.sh build    - установка и сборка
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$(pwd)
+MONO32=$ROOT/.mono32
+export DEBIAN_FRONTEND=noninteractive DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
+
+case "$(uname -m)" in
+  aarch64|arm64) ARCH32=armhf ;;
+  x86_64|amd64) ARCH32=i386 ;;
+  *) ARCH32= ;;
+esac
+
+apt_updated=
+apt_install() {
+  local missing=()
+  for p in "$@"; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
+  [ ${#missing[@]} -eq 0 ] && return 0
+  [ -n "$apt_updated" ] || { apt-get update -qq; apt_updated=1; }
+  apt-get install -y -qq --no-install-recommends "${missing[@]}" >/dev/null
+}
+
+install_all() {
+  apt_install mono-complete
+  [ -n "$ARCH32" ] || return 0
+  if [ ! -x "$MONO32/usr/bin/mono-sgen" ]; then
+    if ! dpkg --print-foreign-architectures | grep -qx "$ARCH32"; then
+      dpkg --add-architecture "$ARCH32"; apt_updated=
+    fi
+    [ -n "$apt_updated" ] || { apt-get update -qq; apt_updated=1; }
+    # зависимости libgdiplus:ARCH32 (сам libgdiplus:ARCH32 не ставится: он вытеснил бы 64-битный)
+    local deps
+    deps=$(apt-cache depends --no-recommends --no-suggests "libgdiplus:$ARCH32" | sed -n 's/^ *Depends: //p' | sed "s/:$ARCH32\$//" | sort -u | sed "s/\$/:$ARCH32/")
+    apt_install "libc6:$ARCH32" "libgcc-s1:$ARCH32" "libgssapi-krb5-2:$ARCH32" "zlib1g:$ARCH32" $deps
+    local tmp; tmp=$(mktemp -d)
+    (cd "$tmp" && apt-get download -qq "mono-runtime-sgen:$ARCH32" "mono-runtime-common:$ARCH32" "libgdiplus:$ARCH32")
+    rm -rf "$MONO32"; mkdir -p "$MONO32"
+    for d in "$tmp"/*.deb; do dpkg -x "$d" "$MONO32"; done
+    rm -rf "$tmp"
+    ln -sf libmono-native.so.0.0.0 "$MONO32/usr/lib/libmono-native.so"
+    ln -sf libmono-native.so.0.0.0 "$MONO32/usr/lib/libmono-native.so.0"
+  fi
+  mkdir -p "$MONO32/bin"
+  sed "s|\$mono_libdir/|$MONO32/usr/lib/|g" /etc/mono/config > "$MONO32/config"
+  cat > "$MONO32/bin/mono" <<WRAP
+#!/bin/sh
+export LD_LIBRARY_PATH="$MONO32/usr/lib\${LD_LIBRARY_PATH:+:\$LD_LIBRARY_PATH}"
+exec "$MONO32/usr/bin/mono-sgen" --config "$MONO32/config" "\$@"
+WRAP
+  chmod +x "$MONO32/bin/mono"
+}
+
+# Mono, под которым работают SDK, пример и тесты: 32-битный, если машина его исполняет
+select_mono() {
+  if [ -x "$MONO32/bin/mono" ] && "$MONO32/bin/mono" --version >/dev/null 2>&1; then
+    export PATH="$MONO32/bin:$PATH"
+  else
+    echo "build.sh: this machine cannot run 32-bit code; using the 64-bit Mono (RecognitionEngine.Init refuses a 64-bit process)" >&2
+  fi
+  export MONO_IOMAP=all
+}
+
+build_all() {
+  dotnet build PassportReaderSdk.slnx -c Release -nologo -v q
+}
+
+install_all
+[ "${1:-}" = install ] && exit 0
+build_all
+[ "${1:-}" = build ] && exit 0
+select_mono
+dotnet test tests/PassportReaderSdk.Tests.csproj -c Release --no-build -nologo -v q
