@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Security.Cryptography;
 using TORLATIX.Tools;
 using TORLATIX.Tools.Logs;
-using TORLATIX.Tools.Math;
 using TORLATIX.Tools.Collections;
-using TORLATIX.Tools.Serialization;
 using TORLATIX.Tools.Xml;
 using System.Drawing.Imaging;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using TORLATIX.Tools;
 using TORLATIX.Tools.Collections;
-using TORLATIX.Tools.Serialization;
 using TORLATIX.Tools.Xml;
 using System.Diagnostics;
 

@@ -158,6 +158,7 @@ namespace TORLATIX.Objects
             o.Original = Original;
             o.Parent = null;
             o.Required = Required;
+            o.Resolution = Resolution;
             o.Type = FieldValueType.None;
 
             foreach (TemplateField i in Fields)

@@ -191,7 +191,7 @@ namespace TORLATIX.Tools {
 			return new ParamString<T>();
 		}
 
-		public ParamString<T> TrimEnd(char[] search)
+		public ParamString<T> TrimEnd(params char[] search)
 		{
 			if (search == null) return new ParamString<T>(this, 0, -1);
 			for (int i = Length - 1; i >= 0; i--)

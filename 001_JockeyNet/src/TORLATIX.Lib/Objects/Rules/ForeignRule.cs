@@ -120,7 +120,7 @@ namespace TORLATIX.Objects.Rules
             }
             if (birthDateField != null)
             {
-                tag.Set("birthDate", birthDateField.Path);
+                tag.Set("birth-date", birthDateField.Path);
             }
             if (sexField != null)
             {
@@ -128,7 +128,7 @@ namespace TORLATIX.Objects.Rules
             }
             if (expireDateField != null)
             {
-                tag.Set("expireDate", expireDateField.Path);
+                tag.Set("expire-date", expireDateField.Path);
             }
         }
 

@@ -135,7 +135,7 @@ namespace TORLATIX.Objects.Rules
 
         public override void Process(ResultBlock value)
         {
-            value.SetBlockString(destinationField, Process(value.GetBlockString(sourceField)));
+            value.SetBlockString(destinationField ?? sourceField, Process(value.GetBlockString(sourceField)));
         }
 
         public override RuleBase Clone(TemplateField parent)
