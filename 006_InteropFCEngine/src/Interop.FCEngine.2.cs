@@ -590,6 +590,19 @@ namespace FCEngine
     [System.Runtime.InteropServices.GuidAttribute("90003002-0000-48FF-9197-57B7554849BA")]
     public class ScanManagerClass : FCEngine.IScanManager, FCEngine.ScanManager, FCEngine.DIScanManagerEvents_Event, FCEngine.IScanManagerEvents_Event
     {
+        [System.Runtime.InteropServices.DispIdAttribute(0x1)]
+        public virtual extern FCEngine.IStringsCollection ScanSources { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [System.Runtime.InteropServices.DispIdAttribute(0x2)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern FCEngine.IScanSourceSettings get_ScanSourceSettings([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ScanSource);
+        [System.Runtime.InteropServices.DispIdAttribute(0x2)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void set_ScanSourceSettings([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ScanSource, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] FCEngine.IScanSourceSettings Settings);
+        [System.Runtime.InteropServices.DispIdAttribute(0x4)]
+        public virtual extern FCEngine.ScanOptionsInterfaceTypeEnum ScanOptionsInterfaceType { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(3)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]

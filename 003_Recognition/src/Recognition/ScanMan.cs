@@ -117,7 +117,7 @@ namespace TORLATIX.Recognition
 
         private void LoadScanerSettings(string name, ScanSettings scaner)
         {
-            ScanSourceSettings engScaner = scanMan.ScanManager.get_ScanSourceSettings(name);
+            IScanSourceSettings engScaner = scanMan.ScanManager.get_ScanSourceSettings(name);
 
             scaner.Brightness = engScaner.Brightness;
             scaner.BrightnessControl = (ScanBrightnessControl)engScaner.BrightnessControl;
@@ -127,7 +127,7 @@ namespace TORLATIX.Recognition
             scaner.PaperBottom = engScaner.PaperBottom;
             scaner.PaperLeft = engScaner.PaperLeft;
             scaner.PaperRight = engScaner.PaperRight;
-            scaner.PaperSize = engScaner.PaperSize;
+            scaner.PaperSize = (ScanPaperSize)engScaner.PaperSize;
             scaner.PaperTop = engScaner.PaperTop;
             scaner.PauseBetweenPages = engScaner.PauseBetweenPages;
             scaner.PictureMode = (ScanPictureMode)engScaner.PictureMode;
@@ -143,15 +143,15 @@ namespace TORLATIX.Recognition
 
         private void SaveScanerSettings(string name, ScanSettings scaner)
         {
-            ScanSourceSettings engScaner = scanMan.ScanManager.get_ScanSourceSettings(name);
+            IScanSourceSettings engScaner = scanMan.ScanManager.get_ScanSourceSettings(name);
 
             engScaner.Brightness = scaner.Brightness;
-            engScaner.BrightnessControl = (FCEngine.enumScanBrightnessControl)scaner.BrightnessControl;
-            engScaner.CompressionType = (FCEngine.enumScanCompressionType)scaner.Compression;
+            engScaner.BrightnessControl = (FCEngine.ScanBrightnessControlEnum)scaner.BrightnessControl;
+            engScaner.CompressionType = (FCEngine.ScanCompressionTypeEnum)scaner.Compression;
             engScaner.Delay = scaner.Delay;
             engScaner.DuplexMode = scaner.DuplexMode;
             
-            engScaner.PaperSize = (FCEngine.enumPaperSize)scaner.PaperSize;
+            engScaner.PaperSize = (FCEngine.ScanPaperSizeEnum)scaner.PaperSize;
             if( scaner.PaperSize == ScanPaperSize.Custom)
             {
                 engScaner.PaperBottom = scaner.PaperBottom;
@@ -160,9 +160,9 @@ namespace TORLATIX.Recognition
                 engScaner.PaperTop = scaner.PaperTop;
             }
             engScaner.PauseBetweenPages = scaner.PauseBetweenPages;
-            engScaner.PictureMode = (FCEngine.enumScanPictureMode)scaner.PictureMode;
+            engScaner.PictureMode = (FCEngine.ScanPictureModeEnum)scaner.PictureMode;
             engScaner.Resolution = scaner.Resolution;
-            engScaner.RotationAngle = (FCEngine.enumScanPageRotationAngle)scaner.RotationAngle;
+            engScaner.RotationAngle = (FCEngine.ScanPageRotationAngleEnum)scaner.RotationAngle;
             engScaner.StopBetweenPages = scaner.StopBetweenPages;
             engScaner.UseFeeder = scaner.UseFeeder;
 
@@ -184,7 +184,7 @@ namespace TORLATIX.Recognition
                 loaded = true;
             }
                 
-            scanMan.ScanManager.ScanOptionsInterfaceType = this.Settings.InterfaceType;
+            scanMan.ScanManager.ScanOptionsInterfaceType = (ScanOptionsInterfaceTypeEnum)this.Settings.InterfaceType;
             IStringsCollection resultCollection = scanMan.ScanManager.Scan(this.Name, Path.GetTempPath(), this.Settings.AllowMultiPages);
             string[] results = new string[resultCollection.Count];
             for (int i = 0; i < resultCollection.Count; i++)

@@ -42,7 +42,7 @@ namespace TORLATIX.Recognition
             LoadLibraryEx(Path.Combine(initParams.FCEnginePath, "FCEngine.dll"), IntPtr.Zero, LOAD_WITH_ALTERED_SEARCH_PATH);
             loadEngine(initParams);
             engine.ApplicationTitle = "TORLATIX Passport Reader SDK";
-            engine.MessagesLanguage = MessagesLanguageEnum.MSGL_ENGLISH;
+            engine.MessagesLanguage = MessagesLanguageEnum.ML_English;
 
             recognitionEngines = LoadTemplates(engine, templateStorage, false, recognitionParams);
         }

@@ -23,8 +23,8 @@ namespace TORLATIX.Recognition
         {
             for (int i = 0; i < fields.Count; i++)
             {
-                IFieldDefinition field = fields.get_Element(i);
-                TemplateField item = new TemplateField(field.ValueType, field.Name, field.Caption);
+                IFieldDefinition field = fields[i];
+                TemplateField item = new TemplateField((FieldValueType)field.ValueType, field.Name, field.Caption);
                 item.Multiple = field.IsRepeatable;
                 item.Required = field.IsRequired;
 

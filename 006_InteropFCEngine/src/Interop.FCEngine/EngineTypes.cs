@@ -192,6 +192,20 @@ namespace FCEngine
         BM_QuickAdaptive = 1,
     }
 
+    public enum ScanCompressionTypeEnum
+    {
+        SCT_None = 0,
+        SCT_PackBits = 1,
+        SCT_Group31D = 2,
+        SCT_Group31DEol = 3,
+        SCT_Group32D = 4,
+        SCT_Group4 = 5,
+        SCT_Jpeg = 6,
+        SCT_Lzw = 7,
+        SCT_Jbig = 8,
+        SCT_Png = 9,
+    }
+
     public enum AnchorTypeEnum { }
     public enum AssemblingErrorTypeEnum { }
     public enum BarcodeOrientationEnum { }

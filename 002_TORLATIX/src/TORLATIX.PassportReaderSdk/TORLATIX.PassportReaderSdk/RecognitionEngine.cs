@@ -145,9 +145,9 @@ namespace TORLATIX.PassportReaderSdk
         {
         }
 
-        private InitParams convertToInternalInitParams(IInitParams initParams)
+        private TORLATIX.Recognition.InitParams convertToInternalInitParams(IInitParams initParams)
         {
-            TORLATIX.Recognition.InitParams convertedParams = new InitParams();
+            TORLATIX.Recognition.InitParams convertedParams = new TORLATIX.Recognition.InitParams();
             if (initParams == null || isEveryPropertyNull(initParams))
             {
                 convertedParams.CustomerProjectId = projectId;
@@ -214,7 +214,7 @@ namespace TORLATIX.PassportReaderSdk
         {
             Log.TraceVerbose("Init");
 
-            TORLATIX.Recognition.InitParams convertedInitParams = new InitParams();
+            TORLATIX.Recognition.InitParams convertedInitParams = new TORLATIX.Recognition.InitParams();
             try
             {
                 convertedInitParams = convertToInternalInitParams(initParams);
@@ -271,7 +271,7 @@ namespace TORLATIX.PassportReaderSdk
         }
 
 
-        internal bool InitIn(InitParams initParams, bool emptyExternalParams)
+        internal bool InitIn(TORLATIX.Recognition.InitParams initParams, bool emptyExternalParams)
         {
             Log.TraceVerbose("InitIn {0}, {1}", initParams.FCEnginePath, initParams.TemplatesPath);
 

@@ -30,7 +30,7 @@ namespace TORLATIX.PassportReaderSdk
 
     public string Save(Image img, SaveType save, ImageType type)
     {
-      if (save == SaveType.BASE64)
+      if (save == SaveType.Base64)
         return SaveBase64(img, type);
       return SaveTemp(img, type);
     }

@@ -37,9 +37,9 @@ namespace TORLATIX.Recognition
         public FCEngine.FileMarshallingTypeEnum GetMarshallingType()
         {
             if (stream == null)
-                return FCEngine.FileMarshallingTypeEnum.FileMarshallingTypeRef;
+                return FCEngine.FileMarshallingTypeEnum.FMT_MarshalByReference;
             else
-                return FCEngine.FileMarshallingTypeEnum.FileMarshallingTypeStream;
+                return FCEngine.FileMarshallingTypeEnum.FMT_MarshalByValue;
         }
 
         public Stream GetStream()

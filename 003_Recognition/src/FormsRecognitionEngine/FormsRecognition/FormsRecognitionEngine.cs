@@ -151,7 +151,7 @@ namespace TORLATIX.Recognition
 
             public FileMarshallingTypeEnum GetMarshallingType()
             {
-                return FileMarshallingTypeEnum.FileMarshallingTypeStream;
+                return FileMarshallingTypeEnum.FMT_MarshalByValue;
             }
 
             public string GetFileReference()
@@ -257,7 +257,7 @@ namespace TORLATIX.Recognition
 
             FCEngine.IImageDocument docImage = _document.Pages[0].Image;
             IImage bwImage = docImage.BlackWhiteImage;
-            if (docImage.ImageColorType == ImageColorTypeEnum.ICT_Grayscale || docImage.ImageColorType == ImageColorTypeEnum.ICT_Color)
+            if (docImage.ImageColorType == ImageColorTypeEnum.ICT_Gray || docImage.ImageColorType == ImageColorTypeEnum.ICT_Color)
                 bwImage = docImage.ColorImage;
 
             //construct image
@@ -268,7 +268,7 @@ namespace TORLATIX.Recognition
                 tmpFile = System.IO.Path.GetTempFileName();
                 try
                 {
-                    bwImage.WriteToFile(tmpFile, ImageFileFormatEnum.IFF_TIFF, null, ImageCompressionTypeEnum.ICT_TIFF_FAX_G4);
+                    bwImage.WriteToFile(tmpFile, ImageFileFormatEnum.IFF_Tif, null, ImageCompressionTypeEnum.ICT_CcittGroup4);
 
                     using (FileStream fileStream = new FileStream(tmpFile, FileMode.Open, FileAccess.Read))
                         _bmp = (Bitmap)System.Drawing.Image.FromStream(fileStream);
@@ -415,7 +415,7 @@ namespace TORLATIX.Recognition
                 IImageProcessingTools imageTools = _engine.CreateImageProcessingTools();
                 ILanguage russian = _engine.PredefinedLanguages.FindLanguage("Russian");
                 RotationTypeEnum rotation = imageTools.DetectOrientationByText(colorImage, russian);
-                if (rotation != RotationTypeEnum.RT_Normal)
+                if (rotation != RotationTypeEnum.RT_NoRotation)
                 {
                     if (rotation == RotationTypeEnum.RT_Clockwise)
                         rotation = RotationTypeEnum.RT_Counterclockwise;
@@ -480,7 +480,7 @@ namespace TORLATIX.Recognition
 
                 IImage image = imageFile.OpenImagePage(0);
                 string tmpFile = Path.GetTempFileName();
-                image.WriteToFile(tmpFile, ImageFileFormatEnum.IFF_TIFF, null, ImageCompressionTypeEnum.ICT_TIFF_FAX_G4);
+                image.WriteToFile(tmpFile, ImageFileFormatEnum.IFF_Tif, null, ImageCompressionTypeEnum.ICT_CcittGroup4);
                 Marshal.ReleaseComObject(image);
                 Marshal.ReleaseComObject(imageFile);
 

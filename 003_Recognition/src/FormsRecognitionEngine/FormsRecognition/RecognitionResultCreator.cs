@@ -33,7 +33,7 @@ namespace TORLATIX.Recognition
         case RotationTypeEnum.RT_Clockwise:
           image_rotation = 90;
           break;
-        case RotationTypeEnum.RT_UpsideDown:
+        case RotationTypeEnum.RT_Upsidedown:
           image_rotation = 180;
           break;
         case RotationTypeEnum.RT_Counterclockwise:
@@ -90,7 +90,7 @@ namespace TORLATIX.Recognition
 
       switch (actualField.FieldDefinition.ValueType)
       {
-        case FieldValueTypeEnum.FVT_Integer:
+        case FieldValueTypeEnum.FVT_Number:
           this.FillNumberValue(actualField.Value, resultBlock, getSymbolData);
           break;
 
@@ -102,7 +102,7 @@ namespace TORLATIX.Recognition
           FillCurrencyValue(actualField.Value, resultBlock, getSymbolData);
           break;
 
-        case FieldValueTypeEnum.FVT_ChoiceValue:
+        case FieldValueTypeEnum.FVT_Choice:
           FillChoiceValue(actualField.Value, resultBlock);
           break;
 
@@ -119,7 +119,7 @@ namespace TORLATIX.Recognition
         IRegion region = block.Region;
         for (int j = 0; j < region.Count; ++j)
         {
-          resultBlock.Rect = resultBlock.Rect.Include(this.CalcRect(block.Page.Index, region.get_Left(j), region.get_Top(j),
+          resultBlock.Rect = resultBlock.Rect.Include(this.CalcRect(block.Page.Index, region[j], region.get_Top(j),
               region.get_Right(j), region.get_Bottom(j)));
         }
       }
@@ -146,9 +146,9 @@ namespace TORLATIX.Recognition
         int height = (currentImage.ColorImage == null) ? currentImage.BlackWhiteImage.Height : currentImage.ColorImage.Height;
 
         int x = 0, y = 0, x1 = width, y1 = 0, x2 = 0, y2 = height;
-        currentImage.ConvertCoordinates(ImageTypeEnum.IT_Displayed, ImageTypeEnum.IT_Comparison, ref x, ref y);
-        currentImage.ConvertCoordinates(ImageTypeEnum.IT_Displayed, ImageTypeEnum.IT_Comparison, ref x1, ref y1);
-        currentImage.ConvertCoordinates(ImageTypeEnum.IT_Displayed, ImageTypeEnum.IT_Comparison, ref x2, ref y2);
+        currentImage.ConvertCoordinates(ImageTypeEnum.IT_Base, ImageTypeEnum.IT_Deskewed, ref x, ref y);
+        currentImage.ConvertCoordinates(ImageTypeEnum.IT_Base, ImageTypeEnum.IT_Deskewed, ref x1, ref y1);
+        currentImage.ConvertCoordinates(ImageTypeEnum.IT_Base, ImageTypeEnum.IT_Deskewed, ref x2, ref y2);
 
         _coordsCache.Add(new Matrix((float)(x1 - x) / width, (float)(y1 - y) / width,
                                   (float)(x2 - x) / height, (float)(y2 - y) / height,

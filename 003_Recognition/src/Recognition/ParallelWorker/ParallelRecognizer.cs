@@ -99,7 +99,7 @@ namespace TORLATIX.Recognition.ParallelWorker
 
                         _engine = _engineLoader.LoadEx(serial, filename, password, appDataPath);
                         _engine.ApplicationTitle = "TORLATIX Passport Reader SDK";
-                        _engine.MessagesLanguage = MessagesLanguageEnum.MSGL_ENGLISH;
+                        _engine.MessagesLanguage = MessagesLanguageEnum.ML_English;
                     }
                     catch (Exception ex)
                     {

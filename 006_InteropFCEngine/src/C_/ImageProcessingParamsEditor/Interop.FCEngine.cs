@@ -7,6 +7,8 @@ namespace FCEngine
     [System.Runtime.InteropServices.Guid("90002012-0000-48FF-9197-57B7554849BA")]
     public interface IImageLoadingParams
     {
+        [System.Runtime.InteropServices.DispId(20)]
+        bool UseVersion9Binarization { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [System.Runtime.InteropServices.DispId(20)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [System.Runtime.InteropServices.DispId(20)] [param: System.Runtime.InteropServices.In] set; }
         [System.Runtime.InteropServices.DispId(1)]
         RotationTypeEnum ImageRotation
         {
@@ -298,6 +300,20 @@ namespace FCEngine
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
         IImage CorrectOrientationByText([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IImage Image, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILanguage Language);
+
+        [System.Runtime.InteropServices.DispId(5)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        IImage Binarize([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IImage Image, [System.Runtime.InteropServices.In] BinarizationModeEnum Mode, [System.Runtime.InteropServices.In] bool InvertImage, [System.Runtime.InteropServices.In] bool UseColorInformation, [System.Runtime.InteropServices.In] int Threshold);
+
+        [System.Runtime.InteropServices.DispId(6)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        RotationTypeEnum DetectOrientationByText([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IImage Image, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ILanguage Language);
+
+        [System.Runtime.InteropServices.DispId(7)]
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        IImage RotateImageByRotationType([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IImage Image, [System.Runtime.InteropServices.In] RotationTypeEnum RotationType);
     }
 
     [System.Runtime.InteropServices.ComImport]

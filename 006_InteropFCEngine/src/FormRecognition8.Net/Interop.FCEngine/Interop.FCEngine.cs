@@ -414,6 +414,19 @@ namespace FCEngine {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
     public interface IScanManager {
         
+        [System.Runtime.InteropServices.DispIdAttribute(0x1)]
+        FCEngine.IStringsCollection ScanSources { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+        [System.Runtime.InteropServices.DispIdAttribute(0x2)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        FCEngine.IScanSourceSettings get_ScanSourceSettings([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ScanSource);
+        [System.Runtime.InteropServices.DispIdAttribute(0x2)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        void set_ScanSourceSettings([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ScanSource, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] FCEngine.IScanSourceSettings Settings);
+        [System.Runtime.InteropServices.DispIdAttribute(0x4)]
+        FCEngine.ScanOptionsInterfaceTypeEnum ScanOptionsInterfaceType { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute()] set; }
         [System.Runtime.InteropServices.DispIdAttribute(0x3)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
