@@ -26,7 +26,12 @@ apt_install() {
 }
 
 install_all() {
-  apt_install mono-complete
+  # tesseract (eng, rus) и pdftoppm - для заглушки движка, gcc - для ее моста
+  apt_install mono-complete gcc tesseract-ocr tesseract-ocr-eng tesseract-ocr-rus poppler-utils fonts-dejavu-core
+  case "$ARCH32" in
+    armhf) apt_install gcc-arm-linux-gnueabihf libc6-dev-armhf-cross ;;
+    i386) apt_install gcc-i686-linux-gnu libc6-dev-i386-cross ;;
+  esac
   [ -n "$ARCH32" ] || return 0
   if [ ! -x "$MONO32/usr/bin/mono-sgen" ]; then
     if ! dpkg --print-foreign-architectures | grep -qx "$ARCH32"; then
@@ -46,7 +51,10 @@ install_all() {
     ln -sf libmono-native.so.0.0.0 "$MONO32/usr/lib/libmono-native.so.0"
   fi
   mkdir -p "$MONO32/bin"
-  sed "s|\$mono_libdir/|$MONO32/usr/lib/|g" /etc/mono/config > "$MONO32/config"
+  # Mono отдает kernel32.dll себе самой (__Internal): вызовы, на которые отвечает мост заглушки, - в libkernel32.so
+  sed -e "s|\$mono_libdir/|$MONO32/usr/lib/|g" \
+      -e 's|^\(\s*\)\(<dllentry dll="__Internal" name="ZeroMemory".*\)$|\1\2\n\1<dllentry dll="libkernel32.so" name="LoadLibraryEx" target="LoadLibraryEx"/>|' \
+      /etc/mono/config > "$MONO32/config"
   cat > "$MONO32/bin/mono" <<WRAP
 #!/bin/sh
 export LD_LIBRARY_PATH="$MONO32/usr/lib\${LD_LIBRARY_PATH:+:\$LD_LIBRARY_PATH}"
@@ -56,22 +64,33 @@ WRAP
 }
 
 # Mono, под которым работают SDK, пример и тесты: 32-битный, если машина его исполняет
+CC=gcc
 select_mono() {
   if [ -x "$MONO32/bin/mono" ] && "$MONO32/bin/mono" --version >/dev/null 2>&1; then
     export PATH="$MONO32/bin:$PATH"
+    case "$ARCH32" in armhf) CC=arm-linux-gnueabihf-gcc ;; i386) CC=i686-linux-gnu-gcc ;; esac
   else
     echo "build.sh: this machine cannot run 32-bit code; using the 64-bit Mono (RecognitionEngine.Init refuses a 64-bit process)" >&2
   fi
   export MONO_IOMAP=all
 }
 
+# Установленный продукт, как его ждет RecognitionEngine.Init: Engine/Bin (заглушка движка: мост как FCEngine.dll),
+# Modules/Recognition, Templates
+PRODUCT=$ROOT/.product
 build_all() {
   dotnet build PassportReaderSdk.slnx -c Release -nologo -v q
+  local bin=$PRODUCT/Engine/Bin
+  mkdir -p "$bin" "$PRODUCT/Modules/Recognition" "$PRODUCT/Templates"
+  "$CC" -shared -fPIC -O2 -Wl,-soname,FCEngine.dll -o "$bin/FCEngine.dll" stubs/FCEngine/bridge.c -ldl
+  for lib in kernel32 ole32; do ln -sf FCEngine.dll "$bin/lib$lib.so"; done
+  cp stubs/FCEngine/bin/Release/net48/FCEngine.Stub.dll stubs/FCEngine/bin/Release/net48/Interop.FCEngine.dll "$bin/"
+  export LD_LIBRARY_PATH="$bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PASSPORTREADER_PRODUCT="$PRODUCT"
 }
 
 install_all
 [ "${1:-}" = install ] && exit 0
+select_mono
 build_all
 [ "${1:-}" = build ] && exit 0
-select_mono
 dotnet test tests/PassportReaderSdk.Tests.csproj -c Release --no-build -nologo -v q

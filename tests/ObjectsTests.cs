@@ -230,16 +230,7 @@ namespace TORLATIX.Tests
 
     public class PluginTests
     {
-        [Fact] // job 20
-        public void ModuleStorageStartsTheModulesOfAFolder()
-        {
-            string dir = Templates.TempFolder();
-            File.Copy(typeof(TestModule).Assembly.Location, Path.Combine(dir, "module.dll"));
-            ModuleStorage.LoadHiveInDir(dir);
-            Assert.Equal(1, TestModule.Started);
-        }
-
-        [Fact]
+        [Fact] // job 20 (ModuleStorage: LicenceTests.InitReachesTheEngineAndEndsInTheLicenceRefusal)
         public void PluginManagerRefusesMalformedRulesAndPlugins()
         {
             WorkTemplate template = Templates.Create();

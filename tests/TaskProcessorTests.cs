@@ -12,13 +12,13 @@ namespace TORLATIX.Tests
     {
         public static List<CountingWorker> Created = new List<CountingWorker>();
         public static int Limit = 3;
-        public static bool FailInit;
+        public static int FailFrom = int.MaxValue;
         public object InitData;
         public int Done, WarmedUp;
         public bool Disposed;
 
         public CountingWorker() { lock (Created) Created.Add(this); }
-        public void Init(object data) { if (FailInit) throw new InvalidOperationException("licence refused"); InitData = data; }
+        public void Init(object data) { if (Created.IndexOf(this) >= FailFrom) throw new InvalidOperationException("licence refused"); InitData = data; }
         public int GetWorkersCountLimit() { return Limit; }
         public void DoWarmUp() { WarmedUp++; }
         public void Dispose() { Disposed = true; }
@@ -35,7 +35,7 @@ namespace TORLATIX.Tests
         public TaskProcessorTests()
         {
             CountingWorker.Created.Clear();
-            CountingWorker.FailInit = false;
+            CountingWorker.FailFrom = int.MaxValue;
         }
 
         [Fact] // job 12 (the pool that ParallelRecognitionManager runs on)
@@ -71,9 +71,9 @@ namespace TORLATIX.Tests
         [Fact]
         public void AWorkerThatCannotStartFailsTheConstructor()
         {
-            CountingWorker.FailInit = true;
+            CountingWorker.FailFrom = 1;
             Assert.Equal("licence refused", Assert.Throws<InvalidOperationException>(() => new TaskProcessor<CountingWorker>(null)).Message);
-            Assert.True(CountingWorker.Created.Single().Disposed);
+            Assert.Equal(new[] { true, false }, CountingWorker.Created.Select(w => w.Disposed));
         }
     }
 }

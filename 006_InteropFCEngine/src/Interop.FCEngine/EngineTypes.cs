@@ -31,7 +31,7 @@ namespace FCEngine
         void WarmUp();
     }
 
-    [Guid("56c8e98f-cb79-460c-a619-97942668b73e"), TypeLibType((short) 0x10c0), ComImport]
+    [Guid("56c8e98f-cb79-460c-a619-97942668b73e"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComImport]
     public interface IEngineLoader
     {
         [DispId(1)]
@@ -50,12 +50,12 @@ namespace FCEngine
         void Unload();
     }
 
-    [Guid("c7530549-d697-434e-afbf-e818a1ce546c"), CoClass(typeof(InprocLoaderClass)), ComImport]
+    [Guid("c7530549-d697-434e-afbf-e818a1ce546c"), CoClass(typeof(InprocLoaderClass)), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComImport]
     public interface InprocLoader : IEngineLoader
     {
     }
 
-    [Guid("d30dd20e-a016-4b64-99b3-b729532d4c14"), CoClass(typeof(OutprocLoaderClass)), ComImport]
+    [Guid("d30dd20e-a016-4b64-99b3-b729532d4c14"), CoClass(typeof(OutprocLoaderClass)), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComImport]
     public interface OutprocLoader : IEngineLoader
     {
     }

@@ -91,13 +91,14 @@ namespace TORLATIX.Recognition.ParallelWorker
                 do
                 {
                     T worker = new T();
-                    workers.Add(worker);
                     worker.Init(initData);
+                    workers.Add(worker);
                 }
                 while (workers.Count < workers[0].GetWorkersCountLimit());
             }
             catch
             {
+                // a worker that could not start has nothing to dispose
                 foreach (T worker in workers)
                     worker.Dispose();
                 throw;

@@ -211,6 +211,7 @@ namespace TORLATIX.Tools.Collections
             {
                 try
                 {
+                    if (!type.IsEnum) return Convert.ChangeType(this.parent.Value(name), type, System.Globalization.CultureInfo.InvariantCulture);
                     return Enum.Parse(type, this.parent.Value(name), true);
                 }
                 catch

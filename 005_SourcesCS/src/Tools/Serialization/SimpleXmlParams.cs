@@ -9,7 +9,7 @@ namespace TORLATIX.Tools.Xml
 		public object Get(string name, Type type, object def) {
 			try {
 				string val = Get(name, null); if (val == null) return def;
-				if (type == typeof(string)) return val;
+				if (!type.IsEnum) return Convert.ChangeType(val, type, System.Globalization.CultureInfo.InvariantCulture);
 				return Enum.Parse(type, val, true);
 			} catch {
 			}

@@ -1,0 +1,379 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
+using FCEngineStub;
+using TORLATIX.Objects;
+using TORLATIX.PassportReaderSdk;
+using TORLATIX.Recognition;
+using TORLATIX.Recognition.ParallelWorker;
+using TORLATIX.TemplateStorage;
+using TORLATIX.Tools.Xml;
+using Xunit;
+using InitParams = TORLATIX.Recognition.InitParams;
+using License = TORLATIX.Recognition.License;
+
+namespace TORLATIX.Tests
+{
+    /// <summary>Pages that the tests draw, and a template whose body is the engine stand-in's definition of them</summary>
+    public static class Pages
+    {
+        public static readonly Guid TemplateGuid = new Guid("0b7c4a1e-5f2d-4c3b-8a9e-1d2c3b4a5f60");
+
+        public const string Definition = @"<definition name='0b7c4a1e-5f2d-4c3b-8a9e-1d2c3b4a5f60'>
+  <anchor text='PASSPORT' l='20' t='20' w='560' h='110'/>
+  <field name='PP_Surname' type='Text' l='20' t='160' w='620' h='110'/>
+  <field name='PP_Birth' type='DateTime' l='20' t='290' w='620' h='110'/>
+  <field name='PP_Num' type='Number' l='20' t='420' w='620' h='110'/>
+  <field name='PP_Photo' type='Picture' l='700' t='160' w='250' h='300'/>
+</definition>";
+
+        public static string Product { get { return Environment.GetEnvironmentVariable("PASSPORTREADER_PRODUCT"); } }
+        public static string EnginePath { get { return Path.Combine(Product, "Engine", "Bin"); } }
+
+        public static WorkTemplate Template()
+        {
+            WorkTemplate template = new WorkTemplate(SimpleXmlTag.OpenString(string.Format(@"<template name='Passport_RU' caption='Паспорт' guid='{0}' publish='1'>
+  <field name='Main'>
+    <field name='Surname' caption='Фамилия' original='PP_Surname' type='Text'/>
+    <field name='Birth' caption='Дата рождения' original='PP_Birth' type='DateTime'/>
+    <field name='Number' caption='Номер' original='PP_Num' type='Number'/>
+    <field name='Photo' caption='Фото' original='PP_Photo' type='PictureValue'/>
+  </field>
+</template>", TemplateGuid)));
+            template.TemplateBody = Encoding.UTF8.GetBytes(Definition);
+            return template;
+        }
+
+        /// <summary>A folder of installed templates holding the passport template</summary>
+        public static string TemplatesFolder()
+        {
+            string dir = Templates.TempFolder();
+            Template().Save(Path.Combine(dir, "Passport_RU.drdot"));
+            return dir;
+        }
+
+        /// <summary>A 300 dpi page; ink is the text's colour</summary>
+        public static Bitmap Draw(string anchor, string surname, string birth, string number, Color ink)
+        {
+            Bitmap page = new Bitmap(1000, 700, PixelFormat.Format24bppRgb);
+            page.SetResolution(300, 300);
+            using (Graphics g = Graphics.FromImage(page))
+            using (Font font = new Font("DejaVu Sans", 56, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (Brush brush = new SolidBrush(ink))
+            {
+                g.Clear(Color.White);
+                g.DrawString(anchor, font, brush, 40, 40);
+                g.DrawString(surname, font, brush, 40, 180);
+                g.DrawString(birth, font, brush, 40, 310);
+                g.DrawString(number, font, brush, 40, 440);
+                g.FillRectangle(Brushes.DimGray, 730, 190, 190, 240);
+            }
+            return page;
+        }
+
+        public static string Save(Bitmap page)
+        {
+            string file = Path.Combine(Templates.TempFolder(), "page.png");
+            page.Save(file, ImageFormat.Png);
+            return file;
+        }
+
+        public static string Passport()
+        {
+            return Save(Draw("PASSPORT", "IVANOV", "12.03.1985", "450912", Color.Black));
+        }
+    }
+
+    /// <summary>A manager that hands the project's code the stand-in engine, made directly behind the licence</summary>
+    class StandInManager : IRecognitionManager
+    {
+        public readonly Engine Engine;
+        public StandInManager(string appDataPath) { Engine = new Engine(appDataPath); }
+        public RecognitionResult Recognize(string filePath, string templateName) { throw new NotSupportedException(); }
+        public RecognitionResult Recognize(Stream stream, string templateName) { throw new NotSupportedException(); }
+        public void WarmUp() { }
+        public FCEngine.IEngine GetEngine() { return Engine; }
+        public bool CheckTemplateIsLicensed(string name) { return false; }
+        public License GetLicense() { return new License(Engine.CurrentLicense); }
+        public void Dispose() { }
+    }
+
+    public class LicenceTests
+    {
+        static InitParams Filled()
+        {
+            return new InitParams { FCEnginePath = Pages.EnginePath, TemplatesPath = Pages.TemplatesFolder(), CustomerProjectId = "TEST-PROJECT", AppDataPath = Templates.TempFolder() };
+        }
+
+        [Fact] // jobs 1 and 20
+        public void InitReachesTheEngineAndEndsInTheLicenceRefusal()
+        {
+            // an installed product of its own, whose Modules\Recognition holds a module (ModuleStorage loads once)
+            string root = Templates.TempFolder();
+            string bin = Path.Combine(root, "Engine", "Bin");
+            Directory.CreateDirectory(bin);
+            foreach (string file in Directory.GetFiles(Pages.EnginePath, "*.dll"))
+                File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
+            Directory.CreateDirectory(Path.Combine(root, "Modules", "Recognition"));
+            File.Copy(typeof(TestModule).Assembly.Location, Path.Combine(root, "Modules", "Recognition", "module.dll"));
+            RecognitionEngine engine = new RecognitionEngine();
+            InitParams filled = Filled();
+            filled.FCEnginePath = bin;
+            COMException e = Assert.Throws<COMException>(() => engine.Init(new TORLATIX.PassportReaderSdk.InitParams(filled)));
+            Assert.Equal(1004, e.ErrorCode);
+            Assert.Contains("the licence is not activated (project id 'TEST-PROJECT')", e.Message);
+            Assert.False(engine.IsInitialized());
+            Assert.Equal(1, TestModule.Started);
+        }
+
+        [Fact] // job 11
+        public void SimpleManagerIsRefusedThroughGetEngineLoader()
+        {
+            InitParams filled = Filled();
+            COMException e = Assert.Throws<COMException>(() => new SimpleRecognitionManager(filled, WorkTemplateStorage.OpenStorage(filled.TemplatesPath), new RecognitionEngineParams()));
+            Assert.Equal(EngineLoader.NotLicensed, e.ErrorCode);
+            Assert.Contains("licence is not activated", e.Message);
+        }
+
+        [Fact] // job 12
+        public void ParallelManagerIsRefusedThroughOutprocLoader()
+        {
+            InitParams filled = Filled();
+            WorkTemplateStorage storage = WorkTemplateStorage.OpenStorage(filled.TemplatesPath);
+            Exception refused = Assert.ThrowsAny<Exception>(() => new ParallelRecognitionManager(filled, storage, new RecognitionEngineParams()));
+            Assert.DoesNotContain("не найден", refused.Message);
+            filled.FCEnginePath = filled.TemplatesPath;
+            Assert.StartsWith("Engine не найден в папке", Assert.ThrowsAny<Exception>(() => new ParallelRecognitionManager(filled, storage, new RecognitionEngineParams())).Message);
+        }
+
+        [Fact] // job 7
+        public void EngineLicenceIsNotActivatedAndTemplatesNotLicensed()
+        {
+            Engine engine = new Engine(null);
+            License licence = new License(engine.CurrentLicense);
+            int year, month, day;
+            Assert.False(licence.IsActivated);
+            Assert.Equal(0, licence.RemainingUnits);
+            Assert.False(licence.ExpirationDate(out year, out month, out day));
+            var engines = SimpleRecognitionManager.LoadTemplates(engine, WorkTemplateStorage.OpenStorage(Pages.TemplatesFolder()), false, new RecognitionEngineParams());
+            Assert.False(engines["Passport_RU"].CheckTemplateIsLicensed());
+        }
+    }
+
+    public class RecognitionPipelineTests
+    {
+        static Dictionary<string, IFormsRecognitionEngine> Engines(RecognitionEngineParams parameters)
+        {
+            return SimpleRecognitionManager.LoadTemplates(new Engine(null), WorkTemplateStorage.OpenStorage(Pages.TemplatesFolder()), false, parameters);
+        }
+
+        [Fact] // job 13
+        public void MatchedPageIsReadWithTypedValuesAndSymbolRects()
+        {
+            RecognitionResult result = SimpleRecognitionManager.Recognize(null, Pages.Passport(), null, Engines(new RecognitionEngineParams()));
+            Assert.True(result.Matched);
+            Assert.Equal("Passport_RU", result.TemplateName);
+            Assert.Equal(new[] { "Surname", "Birth", "Number", "Photo" }, result.Blocks.Select(b => b.Field.Name));
+            ResultBlock surname = result["Surname"];
+            Assert.Equal("IVANOV", surname.StringValue);
+            Assert.Equal(new TORLATIX.Tools.Rect(20, 160, 640, 270), surname.Rect);
+            Assert.All(surname.TextValue, c => Assert.False(c.IsSuspicious));
+            Assert.All(surname.TextValue, c => Assert.True(c.CharRect.Left >= 40 && c.CharRect.Right < 640 && c.CharRect.Top >= 160 && c.CharRect.Bottom <= 270));
+            Assert.True(surname.TextValue[1].CharRect.Left > surname.TextValue[0].CharRect.Left);
+            Assert.Equal(new DateTime(1985, 3, 12), result["Birth"].DateValue);
+            Assert.Equal("12.03.1985", result["Birth"].StringValue);
+            Assert.Equal(450912, result["Number"].IntValue);
+            Assert.True(result["Photo"].IsFound);
+            Assert.Null(result["Photo"].TextValue);
+            Assert.Equal(new Size(1000, 700), result.Image.Size);
+
+            using (Stream stream = File.OpenRead(Pages.Passport()))
+                Assert.Equal("IVANOV", SimpleRecognitionManager.Recognize(stream, null, "Passport_RU", Engines(new RecognitionEngineParams()))["Surname"].StringValue);
+        }
+
+        [Fact]
+        public void UnmatchedPageGivesNothingAndUnknownTemplatesAreRefused()
+        {
+            var engines = Engines(new RecognitionEngineParams());
+            Assert.Null(SimpleRecognitionManager.Recognize(null, Pages.Save(Pages.Draw("RECEIPT", "IVANOV", "", "", Color.Black)), null, engines));
+            Assert.Throws<ArgumentOutOfRangeException>(() => SimpleRecognitionManager.Recognize(null, Pages.Passport(), "Passport_RU, Visa_RU", engines));
+        }
+
+        [Fact]
+        public void BadGreyPageIsReprocessedInColour()
+        {
+            string pale = Pages.Save(Pages.Draw("PASSPORT", "IVANOV", "12.03.1985", "450912", Color.FromArgb(150, 150, 150)));
+            Assert.Equal("IVANOV", SimpleRecognitionManager.Recognize(null, pale, null, Engines(new RecognitionEngineParams()))["Surname"].StringValue);
+            Assert.Null(SimpleRecognitionManager.Recognize(null, pale, null, Engines(new RecognitionEngineParams { EnableReprocessing = false })));
+        }
+
+        [Fact]
+        public void PdfPageIsRecognised()
+        {
+            MemoryStream jpeg = new MemoryStream();
+            new Bitmap(Pages.Passport()).Save(jpeg, ImageFormat.Jpeg);
+            string pdf = Path.Combine(Templates.TempFolder(), "passport.pdf");
+            File.WriteAllBytes(pdf, PdfWithImage(jpeg.ToArray(), 1000, 700));
+            Assert.Equal("450912", SimpleRecognitionManager.Recognize(null, pdf, null, Engines(new RecognitionEngineParams()))["Number"].StringValue);
+        }
+
+        /// <summary>A one-page PDF showing a JPEG at 300 dpi</summary>
+        static byte[] PdfWithImage(byte[] jpeg, int width, int height)
+        {
+            float w = width * 72f / 300, h = height * 72f / 300;
+            string content = string.Format(System.Globalization.CultureInfo.InvariantCulture, "q {0} 0 0 {1} 0 0 cm /Im0 Do Q", w, h);
+            MemoryStream pdf = new MemoryStream();
+            List<long> offsets = new List<long>();
+            Action<string> write = text => { byte[] b = Encoding.ASCII.GetBytes(text); pdf.Write(b, 0, b.Length); };
+            write("%PDF-1.4\n");
+            offsets.Add(pdf.Position); write("1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n");
+            offsets.Add(pdf.Position); write("2 0 obj << /Type /Pages /Kids [3 0 R] /Count 1 >> endobj\n");
+            offsets.Add(pdf.Position); write(string.Format(System.Globalization.CultureInfo.InvariantCulture, "3 0 obj << /Type /Page /Parent 2 0 R /MediaBox [0 0 {0} {1}] /Resources << /XObject << /Im0 4 0 R >> >> /Contents 5 0 R >> endobj\n", w, h));
+            offsets.Add(pdf.Position); write(string.Format("4 0 obj << /Type /XObject /Subtype /Image /Width {0} /Height {1} /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length {2} >>\nstream\n", width, height, jpeg.Length));
+            pdf.Write(jpeg, 0, jpeg.Length); write("\nendstream endobj\n");
+            offsets.Add(pdf.Position); write(string.Format("5 0 obj << /Length {0} >>\nstream\n{1}\nendstream endobj\n", content.Length, content));
+            long xref = pdf.Position;
+            write("xref\n0 6\n0000000000 65535 f \n");
+            foreach (long offset in offsets) write(offset.ToString("D10") + " 00000 n \n");
+            write("trailer << /Size 6 /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            return pdf.ToArray();
+        }
+    }
+
+    public class ScanManTests
+    {
+        [Fact] // job 14
+        public void ScannersKeepTheirSettingsAndScanTheNextImage()
+        {
+            string appData = Templates.TempFolder();
+            string flatbed = Path.Combine(appData, "Scanners", "Flatbed");
+            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Feeder"));
+            Directory.CreateDirectory(flatbed);
+            File.WriteAllText(Path.Combine(flatbed, "1.png"), "first");
+            File.WriteAllText(Path.Combine(flatbed, "2.png"), "second");
+            StandInManager manager = new StandInManager(appData);
+
+            IScanMan scanMan = ScanMan.Create(manager);
+            Assert.Equal(2, scanMan.Count);
+            Assert.Equal("Feeder", scanMan[0].Name);
+            Assert.True(scanMan.Contains("Flatbed"));
+            IScaner scanner = scanMan["Flatbed"];
+            Assert.Equal(300, scanner.Settings.Resolution);
+            scanner.Settings.Load(SimpleXmlTag.OpenString("<settings resolution='600' paper-size='Custom' paper-left='10' compression='Jpeg' brightness='70' picture-mode='Grayscale' interface-type='Twain'/>"));
+
+            string[] scanned = scanner.Scan();
+            Assert.Equal("first", File.ReadAllText(scanned.Single()));
+            Assert.Single(Directory.GetFiles(flatbed));
+
+            IScaner again = ScanMan.Create(manager)["Flatbed"];
+            Assert.Equal(600, again.Settings.Resolution);
+            Assert.Equal(ScanPaperSize.Custom, again.Settings.PaperSize);
+            Assert.Equal(10, again.Settings.PaperLeft);
+            Assert.Equal(ScanCompressionType.Jpeg, again.Settings.Compression);
+            Assert.Equal(ScanPictureMode.Grayscale, again.Settings.PictureMode);
+            SimpleXmlTag saved = SimpleXmlTag.Create("settings");
+            again.Settings.Save(saved);
+            Assert.Equal("70", saved.Get("brightness", ""));
+            again.Settings.AllowMultiPages = true;
+            Assert.Equal("second", File.ReadAllText(again.Scan().Single()));
+            Assert.Empty(again.Scan());
+            scanMan.Dispose();
+        }
+
+        [Fact]
+        public void BadSettingsAreRefusedWithTheirListing()
+        {
+            string appData = Templates.TempFolder();
+            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Flatbed"));
+            IScaner scanner = ScanMan.Create(new StandInManager(appData))[0];
+            Exception e = Assert.Throws<Exception>(() => scanner.Settings.Load(SimpleXmlTag.OpenString("<settings brightness='150' resolution='250' paper-size='B7'/>")));
+            Assert.Contains("brightness", e.Message);
+            Assert.Contains("resolution", e.Message);
+            Assert.Contains("paper-size", e.Message);
+            Assert.Equal(300, scanner.Settings.Resolution);
+        }
+    }
+
+    public class SdkResultTests
+    {
+        static FieldsCollection Recognized(bool preprocessedCoordinates, out RecognitionEngine sdk)
+        {
+            var engines = SimpleRecognitionManager.LoadTemplates(new Engine(null), WorkTemplateStorage.OpenStorage(Pages.TemplatesFolder()), false, new RecognitionEngineParams { AllowNewBehaviour = preprocessedCoordinates });
+            sdk = new RecognitionEngine();
+            sdk.Images = new ImageProcessor();
+            return new FieldsCollection(sdk, SimpleRecognitionManager.Recognize(null, Pages.Passport(), null, engines));
+        }
+
+        [Fact] // job 5
+        public void FieldsSymbolsXmlAndArraysAreRead()
+        {
+            RecognitionEngine sdk;
+            FieldsCollection fields = Recognized(false, out sdk);
+            Assert.Equal("Passport_RU", fields.Template);
+            Assert.Equal(RotationType.NoRotation, fields.Rotation);
+            Assert.Equal(4, fields.Count);
+            IRecognizedField surname = fields.Field("Surname");
+            Assert.Equal("Фамилия", surname.Name);
+            Assert.Equal("IVANOV", fields.FieldValue("Surname", null));
+            Assert.Equal("none", fields.FieldValue("Patronymic", "none"));
+            Assert.Equal(100, surname.Quality);
+            Assert.Equal(6, surname.Length);
+            Assert.Equal("V", surname.Symbol(1).Value);
+            Assert.True(surname.Symbol(1).Trusted);
+            Assert.True(surname.Symbol(1).Left > surname.Symbol(0).Left);
+            Assert.Equal(new[] { 20, 160, 620, 110 }, new[] { surname.Left, surname.Top, surname.Width, surname.Height });
+            Assert.Throws<NotSupportedException>(() => surname.SaveTemp(ImageType.Png));
+            Assert.True(fields.Contains("Дата рождения"));
+
+            SimpleXmlTag xml = SimpleXmlTag.OpenString(fields.GetXml(SaveType.Base64, ImageType.Png));
+            Assert.Equal("IVANOV", xml["field[@id='Surname']/value"].Get());
+            Assert.Equal(160, xml["field[@id='Surname']/rect"].Get("t", 0));
+            Bitmap photo = new Bitmap(new MemoryStream(Convert.FromBase64String(xml["field[@id='Photo']/value"].Get())));
+            Assert.Equal(new Size(250, 300), photo.Size);
+
+            IStringsArray array = fields.GetArray(SaveType.File, ImageType.Bmp);
+            Assert.Equal("450912", array.Value("Number"));
+            Assert.Equal(new Size(250, 300), new Bitmap(array.Value("Photo")).Size);
+            Assert.Null(fields.Image);
+        }
+
+        [Fact]
+        public void FieldImagesAreSavedInEachFormatWithQualityAndResolution()
+        {
+            RecognitionEngine sdk;
+            FieldsCollection fields = Recognized(true, out sdk);
+            IRecognizedField photo = fields.Field("Photo");
+            string dir = Templates.TempFolder();
+            foreach (ImageType type in new[] { ImageType.Jpeg, ImageType.Png, ImageType.Tiff, ImageType.Bmp })
+            {
+                string file = Path.Combine(dir, "photo." + type);
+                photo.SaveTo(file, type);
+                Assert.Equal(new Size(250, 300), new Bitmap(file).Size);
+            }
+            sdk.Images.Dpi = 150;
+            sdk.Images.Compression = 30;
+            Bitmap small = new Bitmap(photo.SaveTemp(ImageType.Jpeg));
+            Assert.Equal(new Size(125, 150), small.Size);
+            Assert.Equal(new Size(1000, 700), fields.Image.Size);
+            Assert.NotEqual(IntPtr.Zero, fields.GetImage());
+        }
+
+        [Fact] // job 2 (past Init the SDK lists these; here the template's own answers)
+        public void TemplateFieldsAreListedAndDocumentTypesDisabled()
+        {
+            WorkTemplate template = Pages.Template();
+            StringsArray fields = new StringsArray(new TORLATIX.Tools.Collections.AssocArray());
+            foreach (TemplateField field in template.Fields[0].Fields)
+                fields.Set(field.Name, field.Caption);
+            Assert.Equal(4, fields.Count);
+            Assert.Equal("Дата рождения", fields.Value("Birth"));
+            IDocumentTypeInfo info = new DocumentTypeInfo { Name = template.Name, Caption = template.Caption, Order = template.Order, IsEnabled = false };
+            Assert.Equal(1, info.Order);
+        }
+    }
+}
