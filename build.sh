@@ -53,12 +53,13 @@ install_all() {
   mkdir -p "$MONO32/bin"
   # Mono отдает kernel32.dll себе самой (__Internal): вызовы, на которые отвечает мост заглушки, - в libkernel32.so
   sed -e "s|\$mono_libdir/|$MONO32/usr/lib/|g" \
-      -e 's|^\(\s*\)\(<dllentry dll="__Internal" name="ZeroMemory".*\)$|\1\2\n\1<dllentry dll="libkernel32.so" name="LoadLibraryEx" target="LoadLibraryEx"/>|' \
+      -e 's|^\(\s*\)\(<dllentry dll="__Internal" name="ZeroMemory".*\)$|\1\2\n\1<dllentry dll="libkernel32.so" name="LoadLibraryEx" target="LoadLibraryEx"/>\n\1<dllentry dll="libkernel32.so" name="GetCurrentProcessId" target="GetCurrentProcessId"/>\n\1<dllentry dll="libkernel32.so" name="ProcessIdToSessionId" target="ProcessIdToSessionId"/>|' \
       /etc/mono/config > "$MONO32/config"
   cat > "$MONO32/bin/mono" <<WRAP
 #!/bin/sh
-export LD_LIBRARY_PATH="$MONO32/usr/lib\${LD_LIBRARY_PATH:+:\$LD_LIBRARY_PATH}"
-exec "$MONO32/usr/bin/mono-sgen" --config "$MONO32/config" "\$@"
+# MONO_CONFIG and LD_LIBRARY_PATH reach the programs that Mono starts in turn
+export LD_LIBRARY_PATH="$MONO32/usr/lib\${LD_LIBRARY_PATH:+:\$LD_LIBRARY_PATH}" MONO_CONFIG="$MONO32/config"
+exec "$MONO32/usr/bin/mono-sgen" "\$@"
 WRAP
   chmod +x "$MONO32/bin/mono"
 }
@@ -83,9 +84,10 @@ build_all() {
   local bin=$PRODUCT/Engine/Bin
   mkdir -p "$bin" "$PRODUCT/Modules/Recognition" "$PRODUCT/Templates"
   "$CC" -shared -fPIC -O2 -Wl,-soname,FCEngine.dll -o "$bin/FCEngine.dll" stubs/FCEngine/bridge.c -ldl
-  for lib in kernel32 ole32; do ln -sf FCEngine.dll "$bin/lib$lib.so"; done
+  for lib in kernel32 ole32 User32 Wtsapi32; do ln -sf FCEngine.dll "$bin/lib$lib.so"; done
   cp stubs/FCEngine/bin/Release/net48/FCEngine.Stub.dll stubs/FCEngine/bin/Release/net48/Interop.FCEngine.dll "$bin/"
-  export LD_LIBRARY_PATH="$bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PASSPORTREADER_PRODUCT="$PRODUCT"
+  # реестр машины у Mono - папка: свой, чтобы не трогать настоящий
+  export LD_LIBRARY_PATH="$bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PASSPORTREADER_PRODUCT="$PRODUCT" MONO_REGISTRY_PATH="$PRODUCT/registry"
 }
 
 install_all

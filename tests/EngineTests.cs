@@ -49,6 +49,24 @@ namespace TORLATIX.Tests
             return template;
         }
 
+        /// <summary>
+        /// An installed product of its own: the stand-in engine, the passport template, and Modules/Recognition
+        /// holding a module (ModuleStorage loads the first folder it is given, whichever test gives it)
+        /// </summary>
+        public static string ProductWithModule()
+        {
+            string root = Templates.TempFolder();
+            string bin = Path.Combine(root, "Engine", "Bin");
+            Directory.CreateDirectory(bin);
+            foreach (string file in Directory.GetFiles(EnginePath, "*.dll"))
+                File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
+            Directory.CreateDirectory(Path.Combine(root, "Modules", "Recognition"));
+            File.Copy(typeof(TestModule).Assembly.Location, Path.Combine(root, "Modules", "Recognition", "module.dll"));
+            Directory.CreateDirectory(Path.Combine(root, "Templates"));
+            Template().Save(Path.Combine(root, "Templates", "Passport_RU.drdot"));
+            return root;
+        }
+
         /// <summary>A folder of installed templates holding the passport template</summary>
         public static string TemplatesFolder()
         {
@@ -113,17 +131,9 @@ namespace TORLATIX.Tests
         [Fact] // jobs 1 and 20
         public void InitReachesTheEngineAndEndsInTheLicenceRefusal()
         {
-            // an installed product of its own, whose Modules\Recognition holds a module (ModuleStorage loads once)
-            string root = Templates.TempFolder();
-            string bin = Path.Combine(root, "Engine", "Bin");
-            Directory.CreateDirectory(bin);
-            foreach (string file in Directory.GetFiles(Pages.EnginePath, "*.dll"))
-                File.Copy(file, Path.Combine(bin, Path.GetFileName(file)));
-            Directory.CreateDirectory(Path.Combine(root, "Modules", "Recognition"));
-            File.Copy(typeof(TestModule).Assembly.Location, Path.Combine(root, "Modules", "Recognition", "module.dll"));
             RecognitionEngine engine = new RecognitionEngine();
             InitParams filled = Filled();
-            filled.FCEnginePath = bin;
+            filled.FCEnginePath = Path.Combine(Pages.ProductWithModule(), "Engine", "Bin");
             COMException e = Assert.Throws<COMException>(() => engine.Init(new TORLATIX.PassportReaderSdk.InitParams(filled)));
             Assert.Equal(1004, e.ErrorCode);
             Assert.Contains("the licence is not activated (project id 'TEST-PROJECT')", e.Message);

@@ -1,8 +1,9 @@
 /*
  * Stand-in (stubs/) for the native side of FlexiCapture Engine and of the few Windows DLL entry points that
- * the SDK calls. Built as FCEngine.dll for the Mono that runs the SDK; libkernel32.so and libole32.so are links
- * to it, so that the project's own DllImports reach it unchanged:
- *   kernel32 LoadLibraryEx, FCEngine.dll GetEngineLoader / DeinitializeEngine, ole32 CoCreateInstance.
+ * the SDK calls. Built as FCEngine.dll for the Mono that runs the SDK; libkernel32.so, libole32.so, libUser32.so
+ * and libWtsapi32.so are links to it, so that the project's own DllImports reach it unchanged:
+ *   kernel32 LoadLibraryEx, FCEngine.dll GetEngineLoader / DeinitializeEngine, ole32 CoCreateInstance;
+ *   the Windows session (remote desktop services) answered from the Linux one: remote when SSH_CONNECTION is set.
  * Engine objects come from the managed stand-in FCEngine.Stub.dll beside this file, through the embedding
  * API that the mono executable exports.
  */
@@ -12,6 +13,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <unistd.h>
 
 #define S_OK 0
 #define E_FAIL ((int)0x80004005)
@@ -111,4 +113,41 @@ int RegisterComObjectBase(const char *name)
 		return E_FAIL;
 	add_internal_call(name, (const void *)no_op);
 	return S_OK;
+}
+
+/* user32: SM_REMOTESESSION is set for an SSH session */
+int GetSystemMetrics(int index)
+{
+	return index == 0x1000 && getenv("SSH_CONNECTION") != NULL;
+}
+
+int GetCurrentProcessId(void)
+{
+	return getpid();
+}
+
+int ProcessIdToSessionId(int process, int *session)
+{
+	*session = getsid(process);
+	return *session >= 0;
+}
+
+/* wtsapi32: WTSClientAddress (14) of an SSH session is its client's IPv4 address, as a WTS_CLIENT_ADDRESS */
+int WTSQuerySessionInformation(int server, int session, int info, void **buffer, int *size)
+{
+	const char *ssh = getenv("SSH_CONNECTION");
+	unsigned a, b, c, d;
+	unsigned char *address;
+
+	*buffer = NULL;
+	*size = 0;
+	if (info != 14 || !ssh || sscanf(ssh, "%u.%u.%u.%u ", &a, &b, &c, &d) != 4)
+		return 0;
+	if (!(address = calloc(1, 24)))
+		return 0;
+	address[0] = 2; /* AF_INET */
+	address[6] = a; address[7] = b; address[8] = c; address[9] = d;
+	*buffer = address;
+	*size = 24;
+	return 1;
 }
