@@ -4,6 +4,7 @@
 #   ./build.sh          - установка, сборка, тесты
 #   ./build.sh install  - только установка
 #   ./build.sh build    - установка и сборка
+#   ./build.sh example IMAGE - установка, сборка и пример клиента SDK на изображении IMAGE
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$(pwd)
@@ -90,9 +91,19 @@ build_all() {
   export LD_LIBRARY_PATH="$bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" PASSPORTREADER_PRODUCT="$PRODUCT" MONO_REGISTRY_PATH="$PRODUCT/registry"
 }
 
+# Пример: шаблон из example/template ставится в Templates загрузчиком шаблонов проекта, затем клиент SDK
+run_example() {
+  local bin=example/bin/Release/net48
+  [ -n "${1:-}" ] || { echo "usage: ./build.sh example IMAGE" >&2; exit 2; }
+  csharp -r:"$bin/TORLATIX.Tools.dll" -r:"$bin/TORLATIX.Objects.dll" -r:"$bin/TORLATIX.TemplateStorage.dll" -e \
+    "TORLATIX.Objects.WorkTemplate t; var r = TORLATIX.TemplateStorage.TemplateInstaller.LoadTemplate(\"example/template\", out t); if (t == null) throw new System.Exception(r.GetListing()); t.Save(\"$PRODUCT/Templates/Passport_RU.drdot\");"
+  mono "$bin/PassportReaderExample.exe" "$(readlink -f "$1")" "$PRODUCT"
+}
+
 install_all
 [ "${1:-}" = install ] && exit 0
 select_mono
 build_all
 [ "${1:-}" = build ] && exit 0
+[ "${1:-}" = example ] && { run_example "${2:-}"; exit; }
 dotnet test tests/PassportReaderSdk.Tests.csproj -c Release --no-build -nologo -v q

@@ -19,33 +19,17 @@ using License = TORLATIX.Recognition.License;
 
 namespace TORLATIX.Tests
 {
-    /// <summary>Pages that the tests draw, and a template whose body is the engine stand-in's definition of them</summary>
+    /// <summary>Pages that the tests draw, read with the example's template (its body is the engine stand-in's definition)</summary>
     public static class Pages
     {
-        public static readonly Guid TemplateGuid = new Guid("0b7c4a1e-5f2d-4c3b-8a9e-1d2c3b4a5f60");
-
-        public const string Definition = @"<definition name='0b7c4a1e-5f2d-4c3b-8a9e-1d2c3b4a5f60'>
-  <anchor text='PASSPORT' l='20' t='20' w='560' h='110'/>
-  <field name='PP_Surname' type='Text' l='20' t='160' w='620' h='110'/>
-  <field name='PP_Birth' type='DateTime' l='20' t='290' w='620' h='110'/>
-  <field name='PP_Num' type='Number' l='20' t='420' w='620' h='110'/>
-  <field name='PP_Photo' type='Picture' l='700' t='160' w='250' h='300'/>
-</definition>";
-
         public static string Product { get { return Environment.GetEnvironmentVariable("PASSPORTREADER_PRODUCT"); } }
         public static string EnginePath { get { return Path.Combine(Product, "Engine", "Bin"); } }
 
         public static WorkTemplate Template()
         {
-            WorkTemplate template = new WorkTemplate(SimpleXmlTag.OpenString(string.Format(@"<template name='Passport_RU' caption='Паспорт' guid='{0}' publish='1'>
-  <field name='Main'>
-    <field name='Surname' caption='Фамилия' original='PP_Surname' type='Text'/>
-    <field name='Birth' caption='Дата рождения' original='PP_Birth' type='DateTime'/>
-    <field name='Number' caption='Номер' original='PP_Num' type='Number'/>
-    <field name='Photo' caption='Фото' original='PP_Photo' type='PictureValue'/>
-  </field>
-</template>", TemplateGuid)));
-            template.TemplateBody = Encoding.UTF8.GetBytes(Definition);
+            string root = Path.GetDirectoryName(new Uri(typeof(Pages).Assembly.CodeBase).LocalPath);
+            WorkTemplate template;
+            Assert.True(TemplateInstaller.LoadTemplate(Path.Combine(root, "..", "..", "..", "..", "example", "template"), out template).CanContinue);
             return template;
         }
 
