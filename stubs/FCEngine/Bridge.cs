@@ -53,7 +53,7 @@ namespace FCEngineStub
     /// <summary>
     /// The engine loader: every licence is refused, whatever the project id, licence file or password
     /// </summary>
-    public class EngineLoader : OutprocLoader, InprocLoader, IWorkProcessControl
+    public class EngineLoader : OutprocLoader, IWorkProcessControl
     {
         /// <summary>CLASS_E_NOTLICENSED</summary>
         public const int NotLicensed = unchecked((int)0x80040112);

@@ -48,11 +48,11 @@ namespace FCEngineStub
                 {
                     if (chars.Count > 0)
                         chars.Add(new OcrChar { Value = '\r', Box = chars[chars.Count - 1].Box, Confidence = 100 });
-                    string lastWord = null;
+                    int lastWord = -1;
                     foreach (Match m in charSpan.Matches(lines[l]))
                     {
-                        string word = lines[l].Substring(0, m.Index).LastIndexOf("ocrx_word", StringComparison.Ordinal).ToString();
-                        if (lastWord != null && word != lastWord)
+                        int word = lines[l].LastIndexOf("ocrx_word", m.Index, StringComparison.Ordinal);
+                        if (lastWord >= 0 && word != lastWord)
                             chars.Add(new OcrChar { Value = ' ', Box = chars[chars.Count - 1].Box, Confidence = 100 });
                         lastWord = word;
                         string text = System.Net.WebUtility.HtmlDecode(m.Groups[6].Value);
