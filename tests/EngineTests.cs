@@ -4,7 +4,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
 using System.Text;
 using FCEngineStub;
 using TORLATIX.Objects;
@@ -91,18 +93,41 @@ namespace TORLATIX.Tests
         }
     }
 
-    /// <summary>A manager that hands the project's code the stand-in engine, made directly behind the licence</summary>
-    class StandInManager : IRecognitionManager
+    /// <summary>
+    /// What RecognitionEngine.InitIn holds once the engine has loaded, given behind the licence: the loader refuses,
+    /// so the stand-in's engine is made directly and set, with the rest, into the private fields
+    /// </summary>
+    public static class BehindLicence
     {
-        public readonly Engine Engine;
-        public StandInManager(string appDataPath) { Engine = new Engine(appDataPath); }
-        public RecognitionResult Recognize(string filePath, string templateName) { throw new NotSupportedException(); }
-        public RecognitionResult Recognize(Stream stream, string templateName) { throw new NotSupportedException(); }
-        public void WarmUp() { }
-        public FCEngine.IEngine GetEngine() { return Engine; }
-        public bool CheckTemplateIsLicensed(string name) { return false; }
-        public License GetLicense() { return new License(Engine.CurrentLicense); }
-        public void Dispose() { }
+        static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+
+        /// <summary>A SimpleRecognitionManager over the stand-in's engine; its templates come from its own LoadTemplates</summary>
+        public static SimpleRecognitionManager Manager(string appDataPath, WorkTemplateStorage storage, RecognitionEngineParams parameters)
+        {
+            SimpleRecognitionManager manager = (SimpleRecognitionManager)FormatterServices.GetUninitializedObject(typeof(SimpleRecognitionManager));
+            Engine engine = new Engine(appDataPath);
+            Set(manager, "engine", engine);
+            Set(manager, "recognitionEngines", SimpleRecognitionManager.LoadTemplates(engine, storage, false, parameters));
+            return manager;
+        }
+
+        /// <summary>The SDK as InitIn leaves it, with the options taken before (templates: the passport's folder)</summary>
+        public static RecognitionEngine Init(RecognitionEngine sdk, string appDataPath = null, string templatesPath = null)
+        {
+            FieldInfo newBehaviour = typeof(RecognitionEngine).GetField("_allowNewBehaviour", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo reprocessing = typeof(RecognitionEngine).GetField("_enableReProcessing", BindingFlags.NonPublic | BindingFlags.Instance);
+            WorkTemplateStorage storage = WorkTemplateStorage.OpenLocal(templatesPath ?? Pages.TemplatesFolder(), false);
+            SimpleRecognitionManager manager = Manager(appDataPath, storage, new RecognitionEngineParams { AllowNewBehaviour = (bool)newBehaviour.GetValue(sdk), EnableReprocessing = (bool)reprocessing.GetValue(sdk) });
+            Set(sdk, "_imageProcessor", new ImageProcessor());
+            Set(sdk, "_templateSet", storage);
+            Set(sdk, "_recognitionManager", manager);
+            Set(sdk, "scanMan", ScanMan.Create(manager));
+            Set(sdk, "_isInitialized", true);
+            return sdk;
+        }
     }
 
     public class LicenceTests
@@ -144,19 +169,6 @@ namespace TORLATIX.Tests
             filled.FCEnginePath = filled.TemplatesPath;
             Assert.StartsWith("Engine не найден в папке", Assert.ThrowsAny<Exception>(() => new ParallelRecognitionManager(filled, storage, new RecognitionEngineParams())).Message);
         }
-
-        [Fact] // job 7
-        public void EngineLicenceIsNotActivatedAndTemplatesNotLicensed()
-        {
-            Engine engine = new Engine(null);
-            License licence = new License(engine.CurrentLicense);
-            int year, month, day;
-            Assert.False(licence.IsActivated);
-            Assert.Equal(0, licence.RemainingUnits);
-            Assert.False(licence.ExpirationDate(out year, out month, out day));
-            var engines = SimpleRecognitionManager.LoadTemplates(engine, WorkTemplateStorage.OpenStorage(Pages.TemplatesFolder()), false, new RecognitionEngineParams());
-            Assert.False(engines["Passport_RU"].CheckTemplateIsLicensed());
-        }
     }
 
     public class RecognitionPipelineTests
@@ -185,17 +197,6 @@ namespace TORLATIX.Tests
             Assert.True(result["Photo"].IsFound);
             Assert.Null(result["Photo"].TextValue);
             Assert.Equal(new Size(1000, 700), result.Image.Size);
-
-            using (Stream stream = File.OpenRead(Pages.Passport()))
-                Assert.Equal("IVANOV", SimpleRecognitionManager.Recognize(stream, null, "Passport_RU", Engines(new RecognitionEngineParams()))["Surname"].StringValue);
-        }
-
-        [Fact]
-        public void UnmatchedPageGivesNothingAndUnknownTemplatesAreRefused()
-        {
-            var engines = Engines(new RecognitionEngineParams());
-            Assert.Null(SimpleRecognitionManager.Recognize(null, Pages.Save(Pages.Draw("RECEIPT", "IVANOV", "", "", Color.Black)), null, engines));
-            Assert.Throws<ArgumentOutOfRangeException>(() => SimpleRecognitionManager.Recognize(null, Pages.Passport(), "Passport_RU, Visa_RU", engines));
         }
 
         [Fact]
@@ -250,7 +251,7 @@ namespace TORLATIX.Tests
             Directory.CreateDirectory(flatbed);
             File.WriteAllText(Path.Combine(flatbed, "1.png"), "first");
             File.WriteAllText(Path.Combine(flatbed, "2.png"), "second");
-            StandInManager manager = new StandInManager(appData);
+            IRecognitionManager manager = BehindLicence.Manager(appData, WorkTemplateStorage.OpenStorage(Templates.TempFolder()), new RecognitionEngineParams());
 
             IScanMan scanMan = ScanMan.Create(manager);
             Assert.Equal(2, scanMan.Count);
@@ -278,29 +279,16 @@ namespace TORLATIX.Tests
             Assert.Empty(again.Scan());
             scanMan.Dispose();
         }
-
-        [Fact]
-        public void BadSettingsAreRefusedWithTheirListing()
-        {
-            string appData = Templates.TempFolder();
-            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Flatbed"));
-            IScaner scanner = ScanMan.Create(new StandInManager(appData))[0];
-            Exception e = Assert.Throws<Exception>(() => scanner.Settings.Load(SimpleXmlTag.OpenString("<settings brightness='150' resolution='250' paper-size='B7'/>")));
-            Assert.Contains("brightness", e.Message);
-            Assert.Contains("resolution", e.Message);
-            Assert.Contains("paper-size", e.Message);
-            Assert.Equal(300, scanner.Settings.Resolution);
-        }
     }
 
     public class SdkResultTests
     {
         static FieldsCollection Recognized(bool preprocessedCoordinates, out RecognitionEngine sdk)
         {
-            var engines = SimpleRecognitionManager.LoadTemplates(new Engine(null), WorkTemplateStorage.OpenStorage(Pages.TemplatesFolder()), false, new RecognitionEngineParams { AllowNewBehaviour = preprocessedCoordinates });
             sdk = new RecognitionEngine();
-            sdk.Images = new ImageProcessor();
-            return new FieldsCollection(sdk, SimpleRecognitionManager.Recognize(null, Pages.Passport(), null, engines));
+            if (preprocessedCoordinates)
+                sdk.EnablePreprocessedImageCoordinatesMode();
+            return (FieldsCollection)BehindLicence.Init(sdk).Recognize(Pages.Passport(), null);
         }
 
         [Fact] // job 5
@@ -355,19 +343,6 @@ namespace TORLATIX.Tests
             Assert.Equal(new Size(125, 150), small.Size);
             Assert.Equal(new Size(1000, 700), fields.Image.Size);
             Assert.NotEqual(IntPtr.Zero, fields.GetImage());
-        }
-
-        [Fact] // job 2 (past Init the SDK lists these; here the template's own answers)
-        public void TemplateFieldsAreListedAndDocumentTypesDisabled()
-        {
-            WorkTemplate template = Pages.Template();
-            StringsArray fields = new StringsArray(new TORLATIX.Tools.Collections.AssocArray());
-            foreach (TemplateField field in template.Fields[0].Fields)
-                fields.Set(field.Name, field.Caption);
-            Assert.Equal(4, fields.Count);
-            Assert.Equal("Дата рождения", fields.Value("Birth"));
-            IDocumentTypeInfo info = new DocumentTypeInfo { Name = template.Name, Caption = template.Caption, Order = template.Order, IsEnabled = false };
-            Assert.Equal(1, info.Order);
         }
     }
 }

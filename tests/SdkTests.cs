@@ -1,8 +1,12 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
+using TORLATIX.Objects;
 using TORLATIX.PassportReaderSdk;
 using TORLATIX.Tools.Logs;
+using TORLATIX.Tools.Xml;
 using Xunit;
 
 namespace TORLATIX.Tests
@@ -105,6 +109,113 @@ namespace TORLATIX.Tests
             Assert.Equal(3, supported);
             Assert.Equal(3, enabled);
             Assert.Equal(0, safety.SetInterfaceSafetyOptions(ref iid, 3, 3));
+        }
+    }
+
+    /// <summary>The SDK's own calls past Init, begun behind the licence (BehindLicence)</summary>
+    public class SdkBehindLicenceTests
+    {
+        [Fact] // job 2
+        public void DocumentTypesAreListedInOrderWithTheirFields()
+        {
+            string templates = Pages.TemplatesFolder();
+            WorkTemplate hidden = Pages.Template();
+            hidden.Name = "Visa_RU";
+            hidden.Caption = "Виза";
+            hidden.Order = Int32.MaxValue;
+            hidden.Guid = Guid.NewGuid();
+            hidden.Save(Path.Combine(templates, "Visa_RU.drdot"));
+            RecognitionEngine sdk = BehindLicence.Init(new RecognitionEngine(), null, templates);
+
+            IDocumentTypeInfo[] types = sdk.GetAvailableDocumentTypes();
+            Assert.Equal(new[] { "Passport_RU", "Visa_RU" }, types.Select(t => t.Name));
+            Assert.Equal("Паспорт", types[0].Caption);
+            Assert.Equal(1, types[0].Order);
+            Assert.Equal("ru", types[0].Locale);
+            Assert.False(types[0].IsHidden);
+            Assert.True(types[1].IsHidden);
+            Assert.All(types, t => Assert.False(t.IsEnabled));
+            Assert.Equal(0, sdk.AllowedDocuments().Count);
+
+            IStringsArray fields = sdk.DocumentFields("Passport_RU");
+            Assert.Equal(4, fields.Count);
+            Assert.Equal("Дата рождения", fields.Value("Birth"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => sdk.DocumentFields("ID_KZ"));
+            sdk.Close();
+        }
+
+        [Fact] // job 3
+        public void FileAndStreamAreRecognisedByTemplateName()
+        {
+            RecognitionEngine sdk = BehindLicence.Init(new RecognitionEngine());
+            string passport = Pages.Passport();
+            Assert.Equal("IVANOV", sdk.Recognize(passport, "Passport_RU").FieldValue("Surname", null));
+            using (Stream stream = File.OpenRead(passport))
+                Assert.Equal("450912", sdk.Recognize(stream, "Passport_RU").FieldValue("Number", null));
+            Assert.Null(sdk.Recognize(Pages.Save(Pages.Draw("RECEIPT", "IVANOV", "", "", Color.Black)), null));
+            Assert.Throws<ArgumentOutOfRangeException>(() => sdk.Recognize(passport, "Passport_RU, Visa_RU"));
+            Assert.Equal("file not found", Assert.Throws<ArgumentException>(() => sdk.Recognize(passport + ".missing", null)).Message);
+            sdk.Close();
+        }
+
+        [Fact] // job 6
+        public void ScannersAreChosenSetAndScanned()
+        {
+            string appData = Templates.TempFolder();
+            string flatbed = Path.Combine(appData, "Scanners", "Flatbed");
+            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Feeder"));
+            Directory.CreateDirectory(flatbed);
+            File.WriteAllText(Path.Combine(flatbed, "1.png"), "first");
+            File.Copy(Pages.Passport(), Path.Combine(flatbed, "2.png"));
+            RecognitionEngine sdk = BehindLicence.Init(new RecognitionEngine(), appData);
+
+            Assert.Equal(2, sdk.ScannersCount);
+            Assert.Equal("Flatbed", sdk.ScannerName(1));
+            Assert.Throws<ArgumentOutOfRangeException>(() => sdk.CurrentScanSource = 2);
+            sdk.CurrentScanSource = 1;
+            Assert.Equal(1, sdk.CurrentScanSource);
+
+            IStringsArray settings = sdk.GetScanSettings();
+            Assert.Equal("300", settings.Value("resolution"));
+            settings.Set("resolution", "600");
+            sdk.SetScanSettings(settings);
+            sdk.SetScanSettingsXml("<settings brightness='70'/>");
+            Exception bad = Assert.Throws<Exception>(() => sdk.SetScanSettingsXml("<settings brightness='150' resolution='250' paper-size='B7'/>"));
+            Assert.Contains("brightness", bad.Message);
+            Assert.Contains("resolution", bad.Message);
+            Assert.Contains("paper-size", bad.Message);
+            SimpleXmlTag xml = SimpleXmlTag.OpenString(sdk.GetScanSettingsXml());
+            Assert.Equal("600", xml.Get("resolution", ""));
+            Assert.Equal("70", xml.Get("brightness", ""));
+
+            Assert.Equal("first", File.ReadAllText(sdk.Scan()));
+            Assert.Equal("IVANOV", sdk.ScanAndRecognize("Passport_RU").FieldValue("Surname", null));
+            Assert.Equal(1003, Assert.Throws<COMException>(() => sdk.Scan()).ErrorCode);
+            sdk.Close();
+
+            RecognitionEngine none = BehindLicence.Init(new RecognitionEngine(), Templates.TempFolder());
+            Assert.Equal(0, none.ScannersCount);
+            Assert.Equal(1002, Assert.Throws<COMException>(() => none.GetScanSettingsXml()).ErrorCode);
+        }
+
+        [Fact] // job 7
+        public void LicenceIsNotActivated()
+        {
+            ILicense licence = BehindLicence.Init(new RecognitionEngine()).CurrentLicense;
+            int year, month, day;
+            Assert.False(licence.IsActivated);
+            Assert.Equal(0, licence.RemainingUnits);
+            Assert.False(licence.ExpirationDate(out year, out month, out day));
+        }
+
+        [Fact] // job 9
+        public void WarmUpAfterInitAndOptionsAreNoLongerTaken()
+        {
+            RecognitionEngine sdk = BehindLicence.Init(new RecognitionEngine());
+            sdk.WarmUp();
+            Assert.Equal("This method must be called before the engine is initialized", Assert.Throws<Exception>(() => sdk.EnablePreprocessedImageCoordinatesMode()).Message);
+            Assert.Throws<Exception>(() => sdk.DisableReProcessingForBadImages());
+            Assert.Equal("IVANOV", sdk.Recognize(Pages.Passport(), null).FieldValue("Surname", null));
         }
     }
 }

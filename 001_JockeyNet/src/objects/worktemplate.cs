@@ -121,6 +121,10 @@ namespace TORLATIX.Objects
                 tag.Set("enabled", enabled);
             if (resolution != 300)
                 tag.Set("resolution", resolution);
+            if (locale != null)
+                tag.Set("locale", locale);
+            if (order != Int32.MaxValue)
+                tag.Set("publish", order);
 
             if (imageProcessors != null && imageProcessors.Count > 0)
                 imageProcessors.Save(tag.Add("imageprocs"));
@@ -159,6 +163,8 @@ namespace TORLATIX.Objects
             o.Parent = null;
             o.Required = Required;
             o.Resolution = Resolution;
+            o.Locale = Locale;
+            o.Order = Order;
             o.Type = FieldValueType.None;
 
             foreach (TemplateField i in Fields)
