@@ -61,21 +61,21 @@ namespace TORLATIX.Tests
             return dir;
         }
 
-        /// <summary>A 300 dpi page; ink is the text's colour</summary>
+        /// <summary>A passport page (176 x 125 mm) at 300 dpi; ink is the text's colour</summary>
         public static Bitmap Draw(string anchor, string surname, string birth, string number, Color ink)
         {
-            Bitmap page = new Bitmap(1000, 700, PixelFormat.Format24bppRgb);
+            Bitmap page = new Bitmap(2079, 1476, PixelFormat.Format24bppRgb);
             page.SetResolution(300, 300);
             using (Graphics g = Graphics.FromImage(page))
-            using (Font font = new Font("DejaVu Sans", 56, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (Font font = new Font("DejaVu Sans", 112, FontStyle.Bold, GraphicsUnit.Pixel))
             using (Brush brush = new SolidBrush(ink))
             {
                 g.Clear(Color.White);
-                g.DrawString(anchor, font, brush, 40, 40);
-                g.DrawString(surname, font, brush, 40, 180);
-                g.DrawString(birth, font, brush, 40, 310);
-                g.DrawString(number, font, brush, 40, 440);
-                g.FillRectangle(Brushes.DimGray, 730, 190, 190, 240);
+                g.DrawString(anchor, font, brush, 80, 80);
+                g.DrawString(surname, font, brush, 80, 360);
+                g.DrawString(birth, font, brush, 80, 620);
+                g.DrawString(number, font, brush, 80, 880);
+                g.FillRectangle(Brushes.DimGray, 1500, 380, 400, 500);
             }
             return page;
         }
@@ -187,16 +187,16 @@ namespace TORLATIX.Tests
             Assert.Equal(new[] { "Surname", "Birth", "Number", "Photo" }, result.Blocks.Select(b => b.Field.Name));
             ResultBlock surname = result["Surname"];
             Assert.Equal("IVANOV", surname.StringValue);
-            Assert.Equal(new TORLATIX.Tools.Rect(20, 160, 640, 270), surname.Rect);
+            Assert.Equal(new TORLATIX.Tools.Rect(40, 330, 1320, 550), surname.Rect);
             Assert.All(surname.TextValue, c => Assert.False(c.IsSuspicious));
-            Assert.All(surname.TextValue, c => Assert.True(c.CharRect.Left >= 40 && c.CharRect.Right < 640 && c.CharRect.Top >= 160 && c.CharRect.Bottom <= 270));
+            Assert.All(surname.TextValue, c => Assert.True(c.CharRect.Left >= 80 && c.CharRect.Right < 1320 && c.CharRect.Top >= 330 && c.CharRect.Bottom <= 550));
             Assert.True(surname.TextValue[1].CharRect.Left > surname.TextValue[0].CharRect.Left);
             Assert.Equal(new DateTime(1985, 3, 12), result["Birth"].DateValue);
             Assert.Equal("12.03.1985", result["Birth"].StringValue);
             Assert.Equal(450912, result["Number"].IntValue);
             Assert.True(result["Photo"].IsFound);
             Assert.Null(result["Photo"].TextValue);
-            Assert.Equal(new Size(1000, 700), result.Image.Size);
+            Assert.Equal(new Size(2079, 1476), result.Image.Size);
         }
 
         [Fact]
@@ -213,7 +213,7 @@ namespace TORLATIX.Tests
             MemoryStream jpeg = new MemoryStream();
             new Bitmap(Pages.Passport()).Save(jpeg, ImageFormat.Jpeg);
             string pdf = Path.Combine(Templates.TempFolder(), "passport.pdf");
-            File.WriteAllBytes(pdf, PdfWithImage(jpeg.ToArray(), 1000, 700));
+            File.WriteAllBytes(pdf, PdfWithImage(jpeg.ToArray(), 2079, 1476));
             Assert.Equal("450912", SimpleRecognitionManager.Recognize(null, pdf, null, Engines(new RecognitionEngineParams()))["Number"].StringValue);
         }
 
@@ -308,19 +308,19 @@ namespace TORLATIX.Tests
             Assert.Equal("V", surname.Symbol(1).Value);
             Assert.True(surname.Symbol(1).Trusted);
             Assert.True(surname.Symbol(1).Left > surname.Symbol(0).Left);
-            Assert.Equal(new[] { 20, 160, 620, 110 }, new[] { surname.Left, surname.Top, surname.Width, surname.Height });
+            Assert.Equal(new[] { 40, 330, 1280, 220 }, new[] { surname.Left, surname.Top, surname.Width, surname.Height });
             Assert.Throws<NotSupportedException>(() => surname.SaveTemp(ImageType.Png));
             Assert.True(fields.Contains("Дата рождения"));
 
             SimpleXmlTag xml = SimpleXmlTag.OpenString(fields.GetXml(SaveType.Base64, ImageType.Png));
             Assert.Equal("IVANOV", xml["field[@id='Surname']/value"].Get());
-            Assert.Equal(160, xml["field[@id='Surname']/rect"].Get("t", 0));
+            Assert.Equal(330, xml["field[@id='Surname']/rect"].Get("t", 0));
             Bitmap photo = new Bitmap(new MemoryStream(Convert.FromBase64String(xml["field[@id='Photo']/value"].Get())));
-            Assert.Equal(new Size(250, 300), photo.Size);
+            Assert.Equal(new Size(500, 600), photo.Size);
 
             IStringsArray array = fields.GetArray(SaveType.File, ImageType.Bmp);
             Assert.Equal("450912", array.Value("Number"));
-            Assert.Equal(new Size(250, 300), new Bitmap(array.Value("Photo")).Size);
+            Assert.Equal(new Size(500, 600), new Bitmap(array.Value("Photo")).Size);
             Assert.Null(fields.Image);
         }
 
@@ -335,13 +335,13 @@ namespace TORLATIX.Tests
             {
                 string file = Path.Combine(dir, "photo." + type);
                 photo.SaveTo(file, type);
-                Assert.Equal(new Size(250, 300), new Bitmap(file).Size);
+                Assert.Equal(new Size(500, 600), new Bitmap(file).Size);
             }
             sdk.Images.Dpi = 150;
             sdk.Images.Compression = 30;
             Bitmap small = new Bitmap(photo.SaveTemp(ImageType.Jpeg));
-            Assert.Equal(new Size(125, 150), small.Size);
-            Assert.Equal(new Size(1000, 700), fields.Image.Size);
+            Assert.Equal(new Size(250, 300), small.Size);
+            Assert.Equal(new Size(2079, 1476), fields.Image.Size);
             Assert.NotEqual(IntPtr.Zero, fields.GetImage());
         }
     }

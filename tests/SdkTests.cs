@@ -158,6 +158,38 @@ namespace TORLATIX.Tests
             sdk.Close();
         }
 
+        [Fact] // job 4
+        public void PhotoIsRescaledTo300DpiAndRecognised()
+        {
+            RecognitionEngine sdk = BehindLicence.Init(new RecognitionEngine());
+            Bitmap photo = new Bitmap(1300, 922);
+            using (Bitmap page = Pages.Draw("PASSPORT", "IVANOV", "12.03.1985", "450912", Color.Black))
+            using (Graphics g = Graphics.FromImage(photo))
+            {
+                g.Clear(Color.White);
+                g.DrawImage(page, new Rectangle(130, 92, 1040, 738));
+            }
+            string file = Pages.Save(photo);
+            Assert.Equal(96, Image.FromFile(file).HorizontalResolution);
+            Assert.Equal("IVANOV", sdk.RecognizePhoto(file, "Passport_RU").FieldValue("Surname", null));
+            using (Stream stream = File.OpenRead(file))
+                Assert.Equal("450912", sdk.RecognizePhoto(stream, null).FieldValue("Number", null));
+
+            using (Stream stream = File.OpenRead(SavedAt300Dpi(Pages.Draw("PASSPORT", "PETROV", "01.02.1990", "123456", Color.Black))))
+                Assert.Equal("PETROV", sdk.RecognizePhoto(stream, "Passport_RU").FieldValue("Surname", null));
+            sdk.Close();
+        }
+
+        /// <summary>The page as PNG with its 300 dpi written in: a pHYs chunk (11811 px/m, its CRC) after the header</summary>
+        static string SavedAt300Dpi(Bitmap page)
+        {
+            byte[] png = File.ReadAllBytes(Pages.Save(page));
+            byte[] pHYs = { 0, 0, 0, 9, (byte)'p', (byte)'H', (byte)'Y', (byte)'s', 0, 0, 0x2E, 0x23, 0, 0, 0x2E, 0x23, 1, 0x78, 0xA5, 0x3F, 0x76 };
+            string file = Path.Combine(Templates.TempFolder(), "page300.png");
+            File.WriteAllBytes(file, png.Take(33).Concat(pHYs).Concat(png.Skip(33)).ToArray());
+            return file;
+        }
+
         [Fact] // job 6
         public void ScannersAreChosenSetAndScanned()
         {

@@ -1,9 +1,13 @@
 // Stand-in (stubs/) for FlexiCapture Engine's processor and document definitions. A definition is the stand-in's
-// own plain XML (the body of a template):
+// own plain XML (the body of a template), its places in pixels of the page at 300 dpi:
 //   <definition name="{template guid}">
-//     <anchor text="PASSPORT" l="" t="" w="" h=""/>           a page matches when this text is read in the region
+//     <anchor text="PASSPORT" l="" t="" w="" h=""/>           where the anchor's text stands on a page scanned in place
 //     <field name="PP_Surname" type="Text" l="" t="" w="" h=""/>   type: Text, Number, DateTime, Currency, Boolean, Picture, Choice
 //   </definition>
+// The stand-in finds the document on the page, as the engine does: a page whose anchor text is read in the anchor's
+// region lies in place and its fields are read at their places. Otherwise it looks for the anchor's text over the
+// whole page; where it is found, the fields are read at their places moved by as much as the text's first letter
+// lies from the anchor region's corner (the region's margin before the text aside).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -56,11 +60,22 @@ namespace FCEngineStub
             return new Rectangle(int.Parse(e.GetAttribute("l")), int.Parse(e.GetAttribute("t")), int.Parse(e.GetAttribute("w")), int.Parse(e.GetAttribute("h")));
         }
 
-        /// <summary>The page matches when the anchor's text is read in its region (case, spaces and punctuation aside)</summary>
-        public bool Matches(Bitmap page)
+        /// <summary>
+        /// Where the document stands on the page, as an offset from its places: none when the anchor's text (case, spaces
+        /// and punctuation aside) is read in its region, the found text's offset when it is read elsewhere on the page,
+        /// null when it is read nowhere
+        /// </summary>
+        public Point? Find(Bitmap page)
         {
+            string anchor = Normalize(AnchorText);
             string read = Normalize(Text(Ocr.Read(page, AnchorRegion)));
-            return read.Length > 0 && read.Contains(Normalize(AnchorText));
+            if (read.Length > 0 && read.Contains(anchor))
+                return Point.Empty;
+            List<OcrChar> letters = Ocr.Read(page, new Rectangle(Point.Empty, page.Size)).FindAll(c => char.IsLetterOrDigit(c.Value));
+            int at = anchor.Length > 0 ? Normalize(Text(letters)).IndexOf(anchor, StringComparison.Ordinal) : -1;
+            if (at < 0)
+                return null;
+            return new Point(letters[at].Box.Left - AnchorRegion.Left, letters[at].Box.Top - AnchorRegion.Top);
         }
 
         static string Normalize(string text)
@@ -192,9 +207,12 @@ namespace FCEngineStub
             }
             ImageDocument page = new ImageDocument(image, loadingParams.UseVersion9Binarization);
             foreach (DocumentDefinition definition in definitions)
-                if (definition.Matches(page.BlackWhite.Bitmap))
-                    return new Document(definition, page);
-            return new Document(null, page);
+            {
+                Point? offset = definition.Find(page.BlackWhite.Bitmap);
+                if (offset != null)
+                    return new Document(definition, page, offset.Value);
+            }
+            return new Document(null, page, Point.Empty);
         }
 
         public IProcessingError GetLastProcessingError()

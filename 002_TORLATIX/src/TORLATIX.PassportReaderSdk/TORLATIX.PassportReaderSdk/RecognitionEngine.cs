@@ -886,6 +886,7 @@ namespace TORLATIX.PassportReaderSdk
                     throw new ArgumentException("file not found");
 
                 TORLATIX.Objects.RecognitionResult res = null;
+                long position = fileStream.CanSeek ? fileStream.Position : 0;
                 using (Image image = Image.FromStream(fileStream))           
                 {
                     float horizRes = image.HorizontalResolution;
@@ -906,7 +907,11 @@ namespace TORLATIX.PassportReaderSdk
                         res = RescaleAndRecognize(image, templateName, chosenScale);
                     }
                     else
+                    {
+                        if (fileStream.CanSeek)
+                            fileStream.Position = position;
                         res = _recognitionManager.Recognize(fileStream, templateName);
+                    }
                 }
 
                 FieldsCollection result;
