@@ -87,6 +87,18 @@ namespace TORLATIX.Tests
             return file;
         }
 
+        /// <summary>An AppData folder whose scanners are Feeder, empty, and Flatbed, holding "first" and then the second image</summary>
+        public static string Scanners(byte[] second)
+        {
+            string appData = Templates.TempFolder();
+            string flatbed = Path.Combine(appData, "Scanners", "Flatbed");
+            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Feeder"));
+            Directory.CreateDirectory(flatbed);
+            File.WriteAllText(Path.Combine(flatbed, "1.png"), "first");
+            File.WriteAllBytes(Path.Combine(flatbed, "2.png"), second);
+            return appData;
+        }
+
         public static string Passport()
         {
             return Save(Draw("PASSPORT", "IVANOV", "12.03.1985", "450912", Color.Black));
@@ -245,12 +257,8 @@ namespace TORLATIX.Tests
         [Fact] // job 14
         public void ScannersKeepTheirSettingsAndScanTheNextImage()
         {
-            string appData = Templates.TempFolder();
+            string appData = Pages.Scanners(Encoding.ASCII.GetBytes("second"));
             string flatbed = Path.Combine(appData, "Scanners", "Flatbed");
-            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Feeder"));
-            Directory.CreateDirectory(flatbed);
-            File.WriteAllText(Path.Combine(flatbed, "1.png"), "first");
-            File.WriteAllText(Path.Combine(flatbed, "2.png"), "second");
             IRecognitionManager manager = BehindLicence.Manager(appData, WorkTemplateStorage.OpenStorage(Templates.TempFolder()), new RecognitionEngineParams());
 
             IScanMan scanMan = ScanMan.Create(manager);

@@ -193,13 +193,7 @@ namespace TORLATIX.Tests
         [Fact] // job 6
         public void ScannersAreChosenSetAndScanned()
         {
-            string appData = Templates.TempFolder();
-            string flatbed = Path.Combine(appData, "Scanners", "Flatbed");
-            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Feeder"));
-            Directory.CreateDirectory(flatbed);
-            File.WriteAllText(Path.Combine(flatbed, "1.png"), "first");
-            File.Copy(Pages.Passport(), Path.Combine(flatbed, "2.png"));
-            RecognitionEngine sdk = BehindLicence.Init(new RecognitionEngine(), appData);
+            RecognitionEngine sdk = BehindLicence.Init(new RecognitionEngine(), Pages.Scanners(File.ReadAllBytes(Pages.Passport())));
 
             Assert.Equal(2, sdk.ScannersCount);
             Assert.Equal("Flatbed", sdk.ScannerName(1));
