@@ -13,7 +13,7 @@ namespace TORLATIX.Tests
 {
     public class SdkBeforeInitTests
     {
-        static string SdkLogDir()
+        internal static string SdkLogDir()
         {
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"TORLATIX\PassportReader SDK");
         }
@@ -218,6 +218,17 @@ namespace TORLATIX.Tests
             Assert.Equal("IVANOV", sdk.ScanAndRecognize("Passport_RU").FieldValue("Surname", null));
             Assert.Equal(1003, Assert.Throws<COMException>(() => sdk.Scan()).ErrorCode);
             sdk.Close();
+
+            // the full log and no source chosen: the first scanner is taken, its settings kept in the log
+            string appData = Templates.TempFolder();
+            Directory.CreateDirectory(Path.Combine(appData, "Scanners", "Flatbed"));
+            File.Copy(Pages.Passport(), Path.Combine(appData, "Scanners", "Flatbed", "1.png"));
+            RecognitionEngine logged = BehindLicence.Init(new RecognitionEngine(), appData);
+            logged.LogMode = (int)LogMode.LogAssert;
+            int kept = Directory.GetFiles(SdkBeforeInitTests.SdkLogDir(), "*.ScanSettings.xml").Length;
+            Assert.Equal("IVANOV", logged.ScanAndRecognize(null).FieldValue("Surname", null));
+            Assert.Equal(kept + 1, Directory.GetFiles(SdkBeforeInitTests.SdkLogDir(), "*.ScanSettings.xml").Length);
+            logged.LogMode = (int)LogMode.LogOff;
 
             RecognitionEngine none = BehindLicence.Init(new RecognitionEngine(), Templates.TempFolder());
             Assert.Equal(0, none.ScannersCount);

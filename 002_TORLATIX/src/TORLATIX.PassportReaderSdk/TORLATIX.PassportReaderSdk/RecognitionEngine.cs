@@ -671,14 +671,6 @@ namespace TORLATIX.PassportReaderSdk
         {
             try
             {
-                if (LogMode >= (int)TORLATIX.PassportReaderSdk.LogMode.LogAssert)
-                {
-                    SimpleXmlTag scannerSettings = SimpleXmlTag.Create("settings");
-                    currentScanner.Settings.Save(scannerSettings);
-                    string fileTemplName = DateTime.Now.ToString("yyyy'-'MM'-'dd'T'HH'_'mm'_'ss'_'fff");
-                    string settingsFileName = Log.SaveText(string.Format("{0}.ScanSettings.xml", fileTemplName), string.Format("<?xml version='1.0' encoding='UTF-8'?>{0}", scannerSettings), Encoding.UTF8);
-                    Log.TraceVerbose("Scan {0} {1}", currentScanner.Name, settingsFileName);
-                }
                 if (!_isInitialized)
                     throw new System.NotSupportedException("Engine not loaded");
                 if (scanMan == null)
@@ -688,6 +680,14 @@ namespace TORLATIX.PassportReaderSdk
                     if (scanMan.Count <= 0)
                         throw new COMException("Нет установленных сканеров", (int)PassportReaderErrorCode.PREC_NoScanners);
                     currentScanner = scanMan[0];
+                }
+                if (LogMode >= (int)TORLATIX.PassportReaderSdk.LogMode.LogAssert)
+                {
+                    SimpleXmlTag scannerSettings = SimpleXmlTag.Create("settings");
+                    currentScanner.Settings.Save(scannerSettings);
+                    string fileTemplName = DateTime.Now.ToString("yyyy'-'MM'-'dd'T'HH'_'mm'_'ss'_'fff");
+                    string settingsFileName = Log.SaveText(string.Format("{0}.ScanSettings.xml", fileTemplName), string.Format("<?xml version='1.0' encoding='UTF-8'?>{0}", scannerSettings), Encoding.UTF8);
+                    Log.TraceVerbose("Scan {0} {1}", currentScanner.Name, settingsFileName);
                 }
                 string[] scanedFileName = currentScanner.Scan();
                 if (scanedFileName.Length == 0)
