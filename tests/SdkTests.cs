@@ -100,15 +100,16 @@ namespace TORLATIX.Tests
         }
 
         [Fact] // job 10
-        public void ObjectSafetyAllowsUntrustedCallersAndData()
+        public void ObjectSafetyIsNotClaimedForUntrustedCallersOrData()
         {
             IObjectSafety safety = new RecognitionEngine();
             Guid iid = typeof(IRecognitionEngine).GUID;
             int supported, enabled;
             Assert.Equal(0, safety.GetInterfaceSafetyOptions(ref iid, out supported, out enabled));
-            Assert.Equal(3, supported);
-            Assert.Equal(3, enabled);
-            Assert.Equal(0, safety.SetInterfaceSafetyOptions(ref iid, 3, 3));
+            Assert.Equal(0, supported);
+            Assert.Equal(0, enabled);
+            Assert.Equal(unchecked((int)0x80004005), safety.SetInterfaceSafetyOptions(ref iid, 3, 3));
+            Assert.Equal(0, safety.SetInterfaceSafetyOptions(ref iid, 3, 0));
         }
     }
 
@@ -156,6 +157,11 @@ namespace TORLATIX.Tests
             Assert.Throws<ArgumentOutOfRangeException>(() => sdk.Recognize(passport, "Passport_RU, Visa_RU"));
             Assert.Equal("file not found", Assert.Throws<ArgumentException>(() => sdk.Recognize(passport + ".missing", null)).Message);
             sdk.Close();
+
+            // job 1: once closed, calls answer as before Init, and Init starts anew
+            Assert.Equal("Engine not loaded", Assert.Throws<NotSupportedException>(() => sdk.GetAvailableDocumentTypes()).Message);
+            string root = Templates.TempFolder();
+            Assert.Equal(1004, Assert.Throws<COMException>(() => sdk.Init(new InitParams { FCEnginePath = Path.Combine(root, "Engine", "Bin"), TemplatesPath = root })).ErrorCode);
         }
 
         [Fact] // job 4

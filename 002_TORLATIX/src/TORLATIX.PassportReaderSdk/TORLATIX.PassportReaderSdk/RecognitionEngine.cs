@@ -40,6 +40,7 @@ namespace TORLATIX.PassportReaderSdk
         public const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 1;
         public const int INTERFACESAFE_FOR_UNTRUSTED_DATA = 2;
         public const int S_OK = 0;
+        public const int E_FAIL = unchecked((int)0x80004005);
         public const int INTERFACE_SUPPORTED = 3;
 
         private Dictionary<string, SizeF> documentTypeToSizeMap = new Dictionary<string, SizeF>()
@@ -318,6 +319,7 @@ namespace TORLATIX.PassportReaderSdk
             Log.TraceVerbose("Close");
             try
             {
+                _isInitialized = false;
                 currentScanner = null;
                 if (scanMan != null)
                 {
@@ -1011,14 +1013,14 @@ namespace TORLATIX.PassportReaderSdk
 
         public int GetInterfaceSafetyOptions(ref Guid riid, out int pdwSupportedOptions, out int pdwEnabledOptions)
         {
-            pdwSupportedOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
-            pdwEnabledOptions = INTERFACESAFE_FOR_UNTRUSTED_CALLER | INTERFACESAFE_FOR_UNTRUSTED_DATA;
+            pdwSupportedOptions = 0;
+            pdwEnabledOptions = 0;
             return S_OK;
         }
         
         public int SetInterfaceSafetyOptions(ref Guid riid, int dwOptionSetMask, int dwEnabledOptions)
         {
-            return S_OK;
+            return (dwOptionSetMask & dwEnabledOptions) == 0 ? S_OK : E_FAIL;
         }
 
         public ILicense CurrentLicense
