@@ -97,6 +97,8 @@ namespace TORLATIX.Tests
             WorkTemplate clone = loaded.Clone();
             Assert.Equal(Xml(loaded), Xml(clone));
             Assert.Same(clone["Number"], ((CharChangeRule)clone.Rules[0]).SourceField);
+            clone.Save(file);
+            Assert.Equal(new byte[] { 1, 2, 3 }, WorkTemplate.Load(file).TemplateBody);
         }
 
         static string Xml(WorkTemplate template)
@@ -148,6 +150,13 @@ namespace TORLATIX.Tests
             Assert.Equal("M", result["Sex"].StringValue);
             Assert.Equal("250101", result["ExpireDate"].StringValue);
             Assert.Equal(new Rect(50, 5, 59, 20), result["MrzSurname"].TextValue[0].CharRect);
+
+            // names of several parts, each parted by one filler
+            result = Templates.Result(template, new Dictionary<string, string> {
+                { "Lines", "P<RUSRIMSKAYA<KORSAKOVA<<ANNA<MARIA<<<<<<<<<<<<<<<<\r1234567<<0RUS8001014F2501015<<<<<<<<<<<<<<02" } });
+            template.Rules[2].Process(result);
+            Assert.Equal("RIMSKAYA KORSAKOVA", result["MrzSurname"].StringValue);
+            Assert.Equal("ANNA MARIA", result["MrzName"].StringValue);
         }
 
         [Fact]
@@ -271,6 +280,8 @@ namespace TORLATIX.Tests
             Assert.Same(result["Birth"], inner.Find("../../Birth"));
             Assert.Same(inner, result.Find("Number/Country"));
             Assert.Null(result.Find("Surname[1]"));
+            Assert.False(result.Contains("Number/Nothing"));
+            Assert.Null(inner.Find("../Country/Nothing"));
             Assert.Throws<ArgumentOutOfRangeException>(() => result["Nothing"]);
             Assert.True(number.IsFound);
             Assert.False(result["Birth"].IsFound);

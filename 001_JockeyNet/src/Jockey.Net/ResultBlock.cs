@@ -73,7 +73,7 @@ namespace TORLATIX.Objects
         ResultBlock current = this;
         while (current.parent != null)
           current = current.parent;
-        return current[path.Substring(1)];
+        return current.Find(path.Substring(1));
       }
 
       string[] parts = path.Split(new char[] { '/' }, 2);
@@ -82,13 +82,13 @@ namespace TORLATIX.Objects
 
       if (block == ".")
       {
-        return this[path];
+        return Find(path);
       }
       else if (block == "..")
       {
         if (parent == null)
           return null;
-        return parent[path];
+        return parent.Find(path);
       }
       #endregion
       #region полезная часть
@@ -105,7 +105,7 @@ namespace TORLATIX.Objects
         if (block == item.Field.Name && !item.field.Multiple)
         {
           if (num-- == 0)
-            return item[path];
+            return item.Find(path);
         }
       return null;
       #endregion

@@ -165,6 +165,7 @@ namespace TORLATIX.Objects
             o.Resolution = Resolution;
             o.Locale = Locale;
             o.Order = Order;
+            o.TemplateBody = TemplateBody;
             o.Type = FieldValueType.None;
 
             foreach (TemplateField i in Fields)

@@ -217,6 +217,7 @@ namespace TORLATIX.Objects.Rules
                 {
                     return i;
                 }
+                startDown = false;
             }
             return -1;
         }
