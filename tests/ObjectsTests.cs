@@ -359,6 +359,10 @@ namespace TORLATIX.Tests
             storage.Close();
             Assert.Null(WorkTemplateStorage.Current);
             Assert.NotSame(storage, WorkTemplateStorage.OpenStorage(dir));
+
+            string created = Path.Combine(dir, "new");
+            Assert.Empty(WorkTemplateStorage.OpenLocal(created, true));
+            Assert.True(Directory.Exists(created));
         }
     }
 

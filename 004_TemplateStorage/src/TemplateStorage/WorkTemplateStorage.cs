@@ -76,6 +76,7 @@ namespace TORLATIX.TemplateStorage
 		/// <returns>Объект хранилища</returns>
 		public static WorkTemplateStorage OpenLocal(string subfolder, bool createIfNotExist)
 		{
+			if (createIfNotExist) Directory.CreateDirectory(ProgramFolders.ProgrammFile(subfolder));
 			return OpenStorage(ProgramFolders.ProgrammFile(subfolder));
 		}
 
@@ -87,6 +88,7 @@ namespace TORLATIX.TemplateStorage
 		/// <returns>Объект хранилища</returns>
 		public static WorkTemplateStorage OpenCommon(string subfolder, bool createIfNotExist)
 		{
+			if (createIfNotExist) Directory.CreateDirectory(ProgramFolders.CommonFile("TORLATIX", subfolder));
 			return OpenStorage(ProgramFolders.CommonFile("TORLATIX", subfolder));
 		}
 
