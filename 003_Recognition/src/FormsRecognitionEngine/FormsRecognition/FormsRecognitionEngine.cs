@@ -270,8 +270,7 @@ namespace TORLATIX.Recognition
                 {
                     bwImage.WriteToFile(tmpFile, ImageFileFormatEnum.IFF_Tif, null, ImageCompressionTypeEnum.ICT_CcittGroup4);
 
-                    using (FileStream fileStream = new FileStream(tmpFile, FileMode.Open, FileAccess.Read))
-                        _bmp = (Bitmap)System.Drawing.Image.FromStream(fileStream);
+                    _bmp = (Bitmap)System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(tmpFile)));
                 }
                 finally
                 {
