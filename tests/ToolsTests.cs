@@ -104,6 +104,10 @@ namespace TORLATIX.Tests
             Assert.Equal("BC", text.Substring(1, 3).Replace("-", "").ToString());
             Assert.Equal("B-", text.TrimStart(new[] { 'A' }).TrimEnd(new[] { 'C', 'D' }).ToString());
             Assert.Throws<ArgumentOutOfRangeException>(() => text.Remove(4, 2));
+
+            SimpleXmlTag saved = SimpleXmlTag.Create("char");
+            result[1].Save(saved);
+            Assert.Equal(new Rect(10, 0, 18, 12), new ResultChar(SimpleXmlTag.OpenString(saved.ToString())).CharRect);
         }
 
         [Fact]
@@ -128,6 +132,8 @@ namespace TORLATIX.Tests
             Assert.Equal("ul. MOSCOW 1", new StringMatchProcessor("ul. MASCOW 1", new FuzzyMatchFinder(1, false)).Replace("MOSCOW", "MOSCOW"));
             Assert.Equal("ul. MUSCAT 1", new StringMatchProcessor("ul. MUSCAT 1", new FuzzyMatchFinder(1, false)).Replace("MOSCOW", "MOSCOW"));
             Assert.Equal("1985-03-12", new StringMatchProcessor("12.03.1985", new RegexMatchFinder(false)).Replace(@"(\d\d)\.(\d\d)\.(\d{4})", "{3}-{2}-{1}"));
+            Assert.Equal("a-x-c", new StringMatchProcessor("a-b-c", new FuzzyMatchFinder(0, false)).Replace("b", "x"));
+            Assert.Equal("a-A-c", new StringMatchProcessor("a-A-c", new StrongMatchFinder(false)).Replace("", "x"));
         }
 
         [Fact]
@@ -150,6 +156,7 @@ namespace TORLATIX.Tests
             Assert.Equal(OldFuzzyComparer.Change_Trans, OldFuzzyComparer.Compare("abc", "axc"));
             Assert.Equal(3 * OldFuzzyComparer.Del_Trans, OldFuzzyComparer.Compare(null, "abc"));
             Assert.Equal("a-Z-Z", OldFuzzyComparer.StrongReplace("b", "Z", "a-b-B", true).ToString());
+            Assert.Equal("a-b-B", OldFuzzyComparer.StrongReplace("", "Z", "a-b-B", true).ToString());
         }
     }
 
@@ -166,6 +173,11 @@ namespace TORLATIX.Tests
             string text = ReadShared(Path.Combine(dir, source + ".log"));
             Assert.Contains("[Error]: something failed", text);
             Assert.Contains("step one", text);
+            new FileLog(source, false, 1 << 20).Write("second writer", System.Diagnostics.EventLogEntryType.Information);
+            log.Write("step two", System.Diagnostics.EventLogEntryType.Information);
+            text = ReadShared(Path.Combine(dir, source + ".log"));
+            Assert.Contains("second writer", text);
+            Assert.Contains("step two", text);
 
             string original = Path.GetTempFileName();
             File.WriteAllText(original, "scan");
@@ -208,11 +220,19 @@ namespace TORLATIX.Tests
         {
             VersionInfo v = new VersionInfo("1.5.2.113");
             Assert.True(v > new VersionInfo(1, 5, 1, 200));
-            Assert.Equal(0, v.CompareTo(new VersionInfo(1, 5, 2)));
+            Assert.True(v > new VersionInfo(1, 5, 2));
+            Assert.Equal(0, v.CompareTo(new VersionInfo(1, 5, 2, 113)));
             Assert.True(v < new VersionInfo("1.10"));
             Assert.True(new VersionInfo("2") == new VersionInfo(2, 0));
             Assert.True(v == 1);
             Assert.Throws<ArgumentException>(() => new VersionInfo("1.x"));
+
+            // raw image of an indexed bitmap
+            Bitmap indexed = new Bitmap(5, 3, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            System.Drawing.Imaging.ColorPalette palette = indexed.Palette;
+            palette.Entries[0] = Color.Red;
+            indexed.Palette = palette;
+            Assert.Equal(Color.Red.ToArgb(), new TORLATIX.Tools.Images.RawImage(indexed).ColorImage().GetPixel(2, 1).ToArgb());
         }
 
         [Fact]

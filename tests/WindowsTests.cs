@@ -24,6 +24,8 @@ namespace TORLATIX.Tests
                 Environment.SetEnvironmentVariable("SSH_CONNECTION", "192.0.2.10 52000 192.0.2.1 22");
                 Assert.True(RemoteDesktopServices.IsRemoteSession());
                 Assert.Equal(IPAddress.Parse("192.0.2.10"), RemoteDesktopServices.RemoteAddress());
+                Environment.SetEnvironmentVariable("SSH_CONNECTION", "2001:db8::10 52000 2001:db8::1 22");
+                Assert.Equal(IPAddress.Parse("2001:db8::10"), RemoteDesktopServices.RemoteAddress());
                 Environment.SetEnvironmentVariable("SSH_CONNECTION", null);
                 Assert.False(RemoteDesktopServices.IsRemoteSession());
                 Assert.Equal(IPAddress.None, RemoteDesktopServices.RemoteAddress());

@@ -8,6 +8,7 @@
  * API that the mono executable exports.
  */
 #define _GNU_SOURCE
+#include <arpa/inet.h>
 #include <dlfcn.h>
 #include <libgen.h>
 #include <stdio.h>
@@ -132,21 +133,29 @@ int ProcessIdToSessionId(int process, int *session)
 	return *session >= 0;
 }
 
-/* wtsapi32: WTSClientAddress (14) of an SSH session is its client's IPv4 address, as a WTS_CLIENT_ADDRESS */
+/* wtsapi32: WTSClientAddress (14) of an SSH session is its client's IPv4 or IPv6 address, as a WTS_CLIENT_ADDRESS
+   (the family, then the address's bytes from the third byte of Address on) */
 int WTSQuerySessionInformation(int server, int session, int info, void **buffer, int *size)
 {
 	const char *ssh = getenv("SSH_CONNECTION");
-	unsigned a, b, c, d;
+	char client[64];
 	unsigned char *address;
 
 	*buffer = NULL;
 	*size = 0;
-	if (info != 14 || !ssh || sscanf(ssh, "%u.%u.%u.%u ", &a, &b, &c, &d) != 4)
+	if (info != 14 || !ssh || sscanf(ssh, "%63s", client) != 1)
 		return 0;
 	if (!(address = calloc(1, 24)))
 		return 0;
-	address[0] = 2; /* AF_INET */
-	address[6] = a; address[7] = b; address[8] = c; address[9] = d;
+	if (inet_pton(AF_INET, client, address + 6) == 1)
+		address[0] = 2; /* AF_INET */
+	else if (inet_pton(AF_INET6, client, address + 6) == 1)
+		address[0] = 23; /* AF_INET6 */
+	else
+	{
+		free(address);
+		return 0;
+	}
 	*buffer = address;
 	*size = 24;
 	return 1;

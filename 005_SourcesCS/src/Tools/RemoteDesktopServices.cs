@@ -63,7 +63,7 @@ namespace TORLATIX.Tools {
 			uint family =r.ReadUInt32();
 			r.ReadUInt16();
 			byte[] addr=null;
-			if (family == 23) addr=r.ReadBytes(6);
+			if (family == 23) addr=r.ReadBytes(16);
 			else if (family == 2) addr = r.ReadBytes(4);
 			else return IPAddress.None;
 			return new IPAddress(addr);

@@ -39,7 +39,7 @@ namespace TORLATIX.Tools {
 
 			isSuspicious = !tag.Get("trusted", true);
 			if (tag.Contains("rect")) charRect = new Rect(tag["rect"]);
-			else charRect = Rect.Empty;
+			else charRect = new Rect(tag);
 		}
 
 		public void Save(SimpleXmlTag tag)

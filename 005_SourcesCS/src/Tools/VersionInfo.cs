@@ -75,7 +75,7 @@ namespace TORLATIX.Tools {
 		public int CompareTo(VersionInfo other)
 		{
 			int res = 0;
-			for (int i = 0; i < 3; i++)
+			for (int i = 0; i < 4; i++)
 			{
 				res = parts[i].CompareTo(other.parts[i]);
 				if (res != 0) return res;

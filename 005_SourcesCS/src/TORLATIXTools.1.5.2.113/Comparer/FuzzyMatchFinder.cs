@@ -58,6 +58,9 @@ namespace TORLATIX.Tools.Comparer
                         {
                             int _i = search.Length;
                             int _j = j + 1;
+                            // строка поиска в один символ: обратный проход уже стоит в первой строке матрицы
+                            if (_i == 1)
+                                FR.Add(new FindElement(_j - 1, 1, null));
 
                             for (int t1 = 0; t1 < (p[search.Length, j + 1] + search.Length - 1); t1++)
                             {

@@ -200,7 +200,7 @@ namespace TORLATIX.Tools.Comparer
 
             ParamString<ResultChar> srchtmp = text.ToLower();
             List<int> L = new List<int>();
-            for (int i = 0; (i < srchtmp.Length) && (i >= 0); i += search.Length)
+            for (int i = 0; (i < srchtmp.Length) && (i >= 0) && (search.Length > 0); i += search.Length)
             {
                 if (ignoreCase)
                     i = srchtmp.IndexOf(search.ToLower(), i);

@@ -24,7 +24,7 @@ namespace TORLATIX.Tools.Comparer
             if (ignoreCase)
                 tmp = tmp.ToLower();
             FindResult FR = new FindResult();
-            for (int i = 0; (i < tmp.Length) && (i >= 0); i += search.Length)
+            for (int i = 0; (i < tmp.Length) && (i >= 0) && (search.Length > 0); i += search.Length)
             {
                 if (ignoreCase)
                     i = tmp.IndexOf(search.ToLower(), i);

@@ -24,6 +24,7 @@ namespace TORLATIX.Tools.Images
                 case PixelFormat.Format48bppRgb:
                 case PixelFormat.Format64bppArgb:
                 case PixelFormat.Format64bppPArgb:
+                default:
                     pxf = PixelFormat.Format32bppRgb;
                     break;
             }
@@ -31,7 +32,7 @@ namespace TORLATIX.Tools.Images
             //create a BitmapData and Lock all pixels to be read 
             BitmapData bmpData = bmp.LockBits(
                                  new Rectangle(0, 0, bmp.Width, bmp.Height),
-                                 ImageLockMode.ReadWrite,
+                                 ImageLockMode.ReadOnly,
                                  pxf);
 
             try

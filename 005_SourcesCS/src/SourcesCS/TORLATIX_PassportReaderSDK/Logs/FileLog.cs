@@ -72,6 +72,7 @@ namespace TORLATIX.Tools.Logs
             try
             {
                 var line = DateTime.Now.ToString("yy/MM/dd HH:mm:ss(fff):[") + eventType + "]: " + message;
+                file.BaseStream.Seek(0, SeekOrigin.End);
                 file.WriteLine(line);
                 file.Flush();
             }
