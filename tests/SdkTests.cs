@@ -38,6 +38,7 @@ namespace TORLATIX.Tests
                 () => { int c = engine.ScannersCount; },
                 () => engine.ScannerName(0),
                 () => { int s = engine.CurrentScanSource; },
+                () => engine.CurrentScanSource = 0,
                 () => engine.GetAvailableDocumentTypes(),
                 () => engine.AllowedDocuments(),
                 () => engine.DocumentFields("passport"),

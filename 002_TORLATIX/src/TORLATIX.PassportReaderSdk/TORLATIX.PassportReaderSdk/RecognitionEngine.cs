@@ -442,10 +442,10 @@ namespace TORLATIX.PassportReaderSdk
                 try
                 {
                     Log.TraceVerbose("SetCurrentScanSource {0}", value);
-                    if (value < 0 || value >= scanMan.Count)
-                        throw new ArgumentOutOfRangeException();
                     if (!_isInitialized)
                         throw new System.NotSupportedException("Engine not loaded");
+                    if (value < 0 || value >= scanMan.Count)
+                        throw new ArgumentOutOfRangeException();
                     sourceIndex = value;
                     if (scanMan == null)
                         return;
