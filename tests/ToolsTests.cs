@@ -196,10 +196,17 @@ namespace TORLATIX.Tests
         {
             string source = "ToolsRotate" + Guid.NewGuid().ToString("N");
             new FileLog(source, true, 1 << 20).Write("old line", System.Diagnostics.EventLogEntryType.Information);
-            Directory.CreateDirectory(ProgramFolders.UserFile("Logs"));
-            new FileLog(source, false, 10).Write("new line", System.Diagnostics.EventLogEntryType.Information);
-
-            Assert.Contains("old line", File.ReadAllText(ProgramFolders.UserFile("Logs", source + "1.log")));
+            string kept = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Templates.TempFolder()); // a user without a Logs folder yet
+            try
+            {
+                new FileLog(source, false, 10).Write("new line", System.Diagnostics.EventLogEntryType.Information);
+                Assert.Contains("old line", File.ReadAllText(ProgramFolders.UserFile("Logs", source + "1.log")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", kept);
+            }
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"TORLATIX\PassportReader SDK");
             string text = ReadShared(Path.Combine(dir, source + ".log"));
             Assert.Contains("new line", text);

@@ -53,6 +53,7 @@ namespace TORLATIX.Tools.Logs
 
         private void RotateFile()
         {
+            Directory.CreateDirectory(ProgramFolders.UserFile("Logs"));
             using (Stream secondFile = File.Open(ProgramFolders.UserFile("Logs", this.eventSource + "1.log"), FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
             {
                 file.Flush();
