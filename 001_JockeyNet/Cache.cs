@@ -1,22 +1,20 @@
 using System.Collections.Generic;
-#if !CompactFramework
-#endif
 
 namespace TORLATIX.Objects
 {
 	public class Cache<TKey, TValue> {
     Dictionary<TKey, TValue> source = new Dictionary<TKey, TValue>();
-    int campacity = 50;
+    int capacity = 50;
 
-    public Cache(int campacity)
+    public Cache(int capacity)
     {
-      this.campacity = campacity;
+      this.capacity = capacity;
     }
 
-    public int Campacity
+    public int Capacity
     {
-      get { return campacity; }
-      set { campacity = value; }
+      get { return capacity; }
+      set { capacity = value; }
     }
 
     public TValue this[TKey index]
@@ -25,7 +23,7 @@ namespace TORLATIX.Objects
       set
       {
         source[index] = value;
-        if (source.Count > campacity)
+        if (source.Count > capacity)
           foreach (TKey key in source.Keys)
           {
             source.Remove(key);

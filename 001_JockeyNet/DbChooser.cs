@@ -70,9 +70,8 @@ namespace TORLATIX.Objects {
 		}
 
 		public string ParseCommand(string commandText) {
-			string text = commandText;
-			Regex ff = new Regex(@"\{([^\}]*)\}", RegexOptions.Singleline);
-			return ff.Replace(text, new MatchEvaluator(Evaluator));
+			Regex parameter = new Regex(@"\{([^\}]*)\}", RegexOptions.Singleline);
+			return parameter.Replace(commandText, new MatchEvaluator(Evaluator));
 		}
 
 		string Evaluator(Match m) {

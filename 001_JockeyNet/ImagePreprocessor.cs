@@ -80,7 +80,7 @@ namespace TORLATIX.Objects
 
   public static class ModuleStorage
   {
-    public static void LoadHiveInDir(string modulesDirPath)
+    public static void LoadModulesInDir(string modulesDirPath)
     {
       if (modules == null)
       {
@@ -94,18 +94,17 @@ namespace TORLATIX.Objects
       }
     }
 
-    static bool loadModule(string modulePath)
+    static bool loadModule(string fileName)
     {
-      string fileName = modulePath;
       if (!System.IO.File.Exists(fileName)) return false;
       try
       {
-        Assembly ass = null;
+        Assembly assembly;
         if (memoryMode)
-          ass = Assembly.Load(System.IO.File.ReadAllBytes(fileName));
+          assembly = Assembly.Load(System.IO.File.ReadAllBytes(fileName));
         else
-          ass = Assembly.LoadFrom(fileName);
-        foreach (Type t in ass.GetTypes())
+          assembly = Assembly.LoadFrom(fileName);
+        foreach (Type t in assembly.GetTypes())
         {
           if (t.IsSubclassOf(typeof(ExternalModule)) && t.GetConstructor(new Type[] { }) != null)
           {

@@ -26,7 +26,7 @@ namespace TORLATIX.Objects
     List<string> errors = new List<string>();
     List<string> warnings = new List<string>();
 
-    #region Contructors
+    #region Constructors
     public ResultBlock(TemplateField field)
     {
       this.field = field;
@@ -92,8 +92,8 @@ namespace TORLATIX.Objects
       }
       #endregion
       #region полезная часть
-      Regex imgObject = new Regex(@"^([^\[]*)\[([0-9]*)\]$", RegexOptions.Singleline);
-      Match m = imgObject.Match(block);
+      Regex indexedBlock = new Regex(@"^([^\[]*)\[([0-9]*)\]$", RegexOptions.Singleline);
+      Match m = indexedBlock.Match(block);
       int num = 0;
       if (m.Success)
       {

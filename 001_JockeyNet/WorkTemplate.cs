@@ -53,13 +53,13 @@ namespace TORLATIX.Objects
         {
             get
             {
-                foreach (TemplateField f1 in Fields)
-                    foreach (TemplateField f2 in f1.GetLeafFields())
-                        yield return f2;
+                foreach (TemplateField field in Fields)
+                    foreach (TemplateField leaf in field.GetLeafFields())
+                        yield return leaf;
             }
         }
 
-        public WorkTemplate(): base(FieldValueType.None, (string) null, (string) null)
+        public WorkTemplate(): base(FieldValueType.None, null, null)
         {
             Required = true;
         }

@@ -205,19 +205,19 @@ namespace TORLATIX.Objects.Rules
 
         public int FindEnd(ParamString<ResultChar> value, int start)
         {
-            bool startDown = false;
+            bool fillerBefore = false;
             for (int i = start; i < value.Length;i++)
             {
-                if (value[i].Char == '<' && !startDown)
+                if (value[i].Char == '<' && !fillerBefore)
                 {
-                    startDown = true;
+                    fillerBefore = true;
                     continue;
                 }
                 if (value[i].Char == '<')
                 {
                     return i;
                 }
-                startDown = false;
+                fillerBefore = false;
             }
             return -1;
         }

@@ -258,7 +258,7 @@ namespace TORLATIX.PassportReaderSdk
                 }
             }
 
-            TORLATIX.Objects.ModuleStorage.LoadHiveInDir(moduleFolderPath);
+            TORLATIX.Objects.ModuleStorage.LoadModulesInDir(moduleFolderPath);
         }
 
         internal void xorBuffer(byte[] bytes)
