@@ -35,9 +35,8 @@ namespace TORLATIX.PassportReaderSdk
       _result = result;
       if (result.Blocks.Count > 0)
       {
-        var arr = result.Blocks;
-        for (var i = 0; i < arr.Count; i++)
-          _list.Add(new RecognizedField(engine, arr[i], result.Image));
+        for (var i = 0; i < result.Blocks.Count; i++)
+          _list.Add(new RecognizedField(engine, result.Blocks[i], result.Image));
       }
     }
 

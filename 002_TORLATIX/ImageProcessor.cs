@@ -81,13 +81,13 @@ namespace TORLATIX.PassportReaderSdk
     {
       if (dpi > 0)
       {
-        var ws = (int)Math.Round(img.Width * dpi / img.HorizontalResolution);
-        var hs = (int)Math.Round(img.Height * dpi / img.VerticalResolution);
-        if (ws != img.Width || hs != img.Height)
+        var width = (int)Math.Round(img.Width * dpi / img.HorizontalResolution);
+        var height = (int)Math.Round(img.Height * dpi / img.VerticalResolution);
+        if (width != img.Width || height != img.Height)
         {
-          var n_img = ImageWork.Resize(img, ws, hs, InterpolationMode.Bicubic);
-          n_img.SetResolution(dpi, dpi);
-          img = n_img;
+          var resized = ImageWork.Resize(img, width, height, InterpolationMode.Bicubic);
+          resized.SetResolution(dpi, dpi);
+          img = resized;
         }
       }
       if (compression > 0)

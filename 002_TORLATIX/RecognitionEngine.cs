@@ -84,27 +84,24 @@ namespace TORLATIX.PassportReaderSdk
                     {
                         case (int)TORLATIX.PassportReaderSdk.LogMode.LogOff:
                             {
-                                bool boolVal = false;
-                                Log.WriteActionsAndImages = boolVal;
-                                Log.WriteErrors = boolVal;
-                                Log.WriteWarnings = boolVal;
-                                Log.WriteMessages = boolVal;
+                                Log.WriteActionsAndImages = false;
+                                Log.WriteErrors = false;
+                                Log.WriteWarnings = false;
+                                Log.WriteMessages = false;
                                 break;
                             }
                         case (int)TORLATIX.PassportReaderSdk.LogMode.LogErrors:
                             {
-                                bool boolVal = false;
-                                Log.WriteActionsAndImages = boolVal;
-                                Log.WriteWarnings = boolVal;
-                                Log.WriteMessages = boolVal;
+                                Log.WriteActionsAndImages = false;
+                                Log.WriteWarnings = false;
+                                Log.WriteMessages = false;
                                 Log.WriteErrors = true;
                                 break;
                             }
                         case (int)TORLATIX.PassportReaderSdk.LogMode.LogWarnings:
                             {
-                                bool boolVal = false;
-                                Log.WriteActionsAndImages = boolVal;
-                                Log.WriteMessages = boolVal;
+                                Log.WriteActionsAndImages = false;
+                                Log.WriteMessages = false;
                                 Log.WriteErrors = Log.WriteWarnings = true;
                                 break;
                             }
@@ -116,11 +113,10 @@ namespace TORLATIX.PassportReaderSdk
                             }
                         case (int)TORLATIX.PassportReaderSdk.LogMode.LogAssert:
                             {
-                                bool boolVal = true;
-                                Log.WriteActionsAndImages = boolVal;
-                                Log.WriteErrors = boolVal;
-                                Log.WriteWarnings = boolVal;
-                                Log.WriteMessages = boolVal;
+                                Log.WriteActionsAndImages = true;
+                                Log.WriteErrors = true;
+                                Log.WriteWarnings = true;
+                                Log.WriteMessages = true;
                                 break;
                             }
                     }
@@ -215,7 +211,7 @@ namespace TORLATIX.PassportReaderSdk
         {
             Log.TraceVerbose("Init");
 
-            TORLATIX.Recognition.InitParams convertedInitParams = new TORLATIX.Recognition.InitParams();
+            TORLATIX.Recognition.InitParams convertedInitParams;
             try
             {
                 convertedInitParams = convertToInternalInitParams(initParams);
@@ -238,7 +234,7 @@ namespace TORLATIX.PassportReaderSdk
             var stream = new MemoryStream();
             formatter.Serialize(stream, "hello");
             stream.Position = 0;
-            var obj = formatter.Deserialize(stream);
+            formatter.Deserialize(stream);
         }
 
         private void loadModules(string rootPath)
@@ -484,7 +480,7 @@ namespace TORLATIX.PassportReaderSdk
                 DocumentTypeInfo[] resultArray = new DocumentTypeInfo[resultCount];
                 for (int i = 0; i < resultCount; ++i)
                 {
-                    TORLATIX.Objects.WorkTemplate template = (TORLATIX.Objects.WorkTemplate)_templateSet[i];
+                    TORLATIX.Objects.WorkTemplate template = _templateSet[i];
                     resultArray[i] = new DocumentTypeInfo 
                     {
                         Name = template.Name,
@@ -497,12 +493,12 @@ namespace TORLATIX.PassportReaderSdk
 
                 }
 
-                Comparison<DocumentTypeInfo> comp = (start, end) => {
-                    int compareResult = start.Order.CompareTo(end.Order);
+                Comparison<DocumentTypeInfo> comp = (first, second) => {
+                    int compareResult = first.Order.CompareTo(second.Order);
                     if (compareResult != 0)
                         return compareResult;
                     else
-                        return start.Caption.CompareTo(end.Caption);
+                        return first.Caption.CompareTo(second.Caption);
                 };
                 Array.Sort(resultArray, comp);
 
@@ -652,14 +648,14 @@ namespace TORLATIX.PassportReaderSdk
             {
                 if (!_isInitialized)
                     throw new System.NotSupportedException("Engine not loaded");
-                string scanedFileName = Scan();
+                string scannedFileName = Scan();
                 try
                 {
-                    return Recognize(scanedFileName, templateName);
+                    return Recognize(scannedFileName, templateName);
                 }
                 finally
                 {
-                    File.Delete(scanedFileName);
+                    File.Delete(scannedFileName);
                 }
             }
             catch (Exception e)
@@ -691,12 +687,12 @@ namespace TORLATIX.PassportReaderSdk
                     string settingsFileName = Log.SaveText(string.Format("{0}.ScanSettings.xml", fileTemplName), string.Format("<?xml version='1.0' encoding='UTF-8'?>{0}", scannerSettings), Encoding.UTF8);
                     Log.TraceVerbose("Scan {0} {1}", currentScanner.Name, settingsFileName);
                 }
-                string[] scanedFileName = currentScanner.Scan();
-                if (scanedFileName.Length == 0)
+                string[] scannedFiles = currentScanner.Scan();
+                if (scannedFiles.Length == 0)
                     throw new COMException("Не работает сканер, ничего не просканированно", (int)PassportReaderErrorCode.PREC_ScannerOutOfOrder);
                 if (LogMode >= (int)TORLATIX.PassportReaderSdk.LogMode.LogAssert)
-                    Log.TraceVerbose("RESULT: {0}", scanedFileName[0]);
-                return scanedFileName[0];
+                    Log.TraceVerbose("RESULT: {0}", scannedFiles[0]);
+                return scannedFiles[0];
             }
             catch (Exception e)
             {
@@ -709,8 +705,8 @@ namespace TORLATIX.PassportReaderSdk
         {
             try
             {
-                string VipParam = Log.SaveFile(file);
-                Log.TraceVerbose("Recognize {0} {1}", templateName, VipParam);
+                string loggedName = Log.SaveFile(file);
+                Log.TraceVerbose("Recognize {0} {1}", templateName, loggedName);
                 if (!IsInitialized() && !Init(null))
                     throw new System.NotSupportedException("Engine not loaded");
                 if (templateName == null)
@@ -738,8 +734,8 @@ namespace TORLATIX.PassportReaderSdk
                     {
                         string resultXml = result.GetXml(SaveType.Base64, ImageType.Jpeg);
                         string buffer = string.Format("<?xml version='1.0' encoding='UTF-8'?>{0}", resultXml);
-                        string FileName = VipParam.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(VipParam)) : "";
-                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(FileName, buffer, Encoding.UTF8));
+                        string fileName = loggedName.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(loggedName)) : "";
+                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(fileName, buffer, Encoding.UTF8));
                     }
                     return result;
                 }
@@ -763,8 +759,8 @@ namespace TORLATIX.PassportReaderSdk
         {
             try
             {
-                string VipParam = Log.SaveStream(fileStream);
-                Log.TraceVerbose("Recognize {0} {1}", templateName, VipParam);
+                string loggedName = Log.SaveStream(fileStream);
+                Log.TraceVerbose("Recognize {0} {1}", templateName, loggedName);
                 if (!IsInitialized() && !Init(null))
                     throw new System.NotSupportedException("Engine not loaded");
                 if (templateName == null)
@@ -791,8 +787,8 @@ namespace TORLATIX.PassportReaderSdk
                     {
                         string resultXml = result.GetXml(SaveType.Base64, ImageType.Jpeg);
                         string buffer = string.Format("<?xml version='1.0' encoding='UTF-8'?>{0}", resultXml);
-                        string FileName = VipParam.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(VipParam)) : "";
-                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(FileName, buffer, Encoding.UTF8));
+                        string fileName = loggedName.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(loggedName)) : "";
+                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(fileName, buffer, Encoding.UTF8));
                     }
                     return result;
                 }
@@ -809,8 +805,8 @@ namespace TORLATIX.PassportReaderSdk
         {
             try
             {
-                string VipParam = Log.SaveFile(file);
-                Log.TraceVerbose("RecognizePhoto {0} {1}", templateName, VipParam);
+                string loggedName = Log.SaveFile(file);
+                Log.TraceVerbose("RecognizePhoto {0} {1}", templateName, loggedName);
                 if (!IsInitialized() && !Init(null))
                     throw new System.NotSupportedException("Engine not loaded");
                 if (templateName == null)
@@ -861,8 +857,8 @@ namespace TORLATIX.PassportReaderSdk
                     {
                         string resultXml = result.GetXml(SaveType.Base64, ImageType.Jpeg);
                         string buffer = string.Format("<?xml version='1.0' encoding='UTF-8'?>{0}", resultXml);
-                        string FileName = VipParam.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(VipParam)) : "";
-                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(FileName, buffer, Encoding.UTF8));
+                        string fileName = loggedName.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(loggedName)) : "";
+                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(fileName, buffer, Encoding.UTF8));
                     }
                     return result;
                 }
@@ -878,8 +874,8 @@ namespace TORLATIX.PassportReaderSdk
         {
             try
             {
-                string VipParam = Log.SaveStream(fileStream);
-                Log.TraceVerbose("RecognizePhoto {0} {1}", templateName, VipParam);
+                string loggedName = Log.SaveStream(fileStream);
+                Log.TraceVerbose("RecognizePhoto {0} {1}", templateName, loggedName);
                 if (!IsInitialized() && !Init(null))
                     throw new System.NotSupportedException("Engine not loaded");
                 if (templateName == null)
@@ -934,8 +930,8 @@ namespace TORLATIX.PassportReaderSdk
                     {
                         string resultXml = result.GetXml(SaveType.Base64, ImageType.Jpeg);
                         string buffer = string.Format("<?xml version='1.0' encoding='UTF-8'?>{0}", resultXml);
-                        string FileName = VipParam.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(VipParam)) : "";
-                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(FileName, buffer, Encoding.UTF8));
+                        string fileName = loggedName.Length > 0 ? string.Format("{0}.xml", Path.GetFileNameWithoutExtension(loggedName)) : "";
+                        Log.TraceVerbose("RESULT: {0}", Log.SaveText(fileName, buffer, Encoding.UTF8));
                     }
                     return result;
                 }
@@ -953,19 +949,19 @@ namespace TORLATIX.PassportReaderSdk
             int scaledHeight = (int)Math.Round(image.Height * scale);
             
             // Rescale image
-            using (Bitmap itemImg = new Bitmap(scaledWidth, scaledHeight))
+            using (Bitmap rescaled = new Bitmap(scaledWidth, scaledHeight))
             {
-                using (Graphics g = Graphics.FromImage(itemImg))
+                using (Graphics g = Graphics.FromImage(rescaled))
                 {
                     g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                     g.DrawImage(image, new Rectangle(0, 0, scaledWidth, scaledHeight));
                 }
 
-                itemImg.SetResolution(300, 300);
+                rescaled.SetResolution(300, 300);
 
                 using (MemoryStream rescaledFile = new MemoryStream())
                 {
-                    itemImg.Save(rescaledFile, ImageFormat.Bmp);
+                    rescaled.Save(rescaledFile, ImageFormat.Bmp);
                     rescaledFile.Seek(0, SeekOrigin.Begin);
 
                     return _recognitionManager.Recognize(rescaledFile, templateName);

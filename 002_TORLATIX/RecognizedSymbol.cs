@@ -8,24 +8,24 @@ namespace TORLATIX.PassportReaderSdk
     /// </summary>
     internal class RecognizedSymbol : IRecognizedSymbol
     {
-        private TORLATIX.Tools.ResultChar c;
+        private TORLATIX.Tools.ResultChar resultChar;
 
         internal RecognizedSymbol()
         {
         }
 
-        internal RecognizedSymbol(TORLATIX.Tools.ResultChar c)
+        internal RecognizedSymbol(TORLATIX.Tools.ResultChar resultChar)
         {
-            this.c = c;
+            this.resultChar = resultChar;
         }
 
-        public string Value { get { return c.Value.ToString(); } }
-        public bool Trusted { get { return !c.IsSuspicious; } }
+        public string Value { get { return resultChar.Value.ToString(); } }
+        public bool Trusted { get { return !resultChar.IsSuspicious; } }
 
-        public int Top { get { return c.CharRect.Top; } }
-        public int Left { get { return c.CharRect.Left; } }
-        public int Width { get { return c.CharRect.Width; } }
-        public int Height { get { return c.CharRect.Height; } }
+        public int Top { get { return resultChar.CharRect.Top; } }
+        public int Left { get { return resultChar.CharRect.Left; } }
+        public int Width { get { return resultChar.CharRect.Width; } }
+        public int Height { get { return resultChar.CharRect.Height; } }
 
         internal void Save(TORLATIX.Tools.Xml.SimpleXmlTag tag)
         {
