@@ -203,18 +203,18 @@ namespace TORLATIX.Recognition
             stream.Dispose();
         }
 
-        public int Read(out byte[] data, int Count)
+        public int Read(out byte[] data, int count)
         {
-            data = new byte[Count];
-            return stream.Read(data, 0, Count);
+            data = new byte[count];
+            return stream.Read(data, 0, count);
         }
 
-        public int Read(out Array data, int Count)
+        public int Read(out Array data, int count)
         {
-            byte[] d = new byte[Count];
-            int readed = stream.Read(d, 0, Count);
-            data = d;
-            return readed;
+            byte[] buffer = new byte[count];
+            int read = stream.Read(buffer, 0, count);
+            data = buffer;
+            return read;
         }
     }
 

@@ -126,9 +126,9 @@ namespace TORLATIX.Recognition
         {
             private Stream stream;
 
-            public ImageSourceFromStream(Stream _stream)
+            public ImageSourceFromStream(Stream stream)
             {
-                stream = _stream;
+                this.stream = stream;
             }
 
             public string GetName()
@@ -208,36 +208,36 @@ namespace TORLATIX.Recognition
         {
             string hardcodedTabel = "feafb79a-c0c4-4dde-abd7-4ee5cbb686e0";
 
-            long statisStreamStart = 0;
-            if (stream != null) statisStreamStart = stream.Position;
+            long streamStart = 0;
+            if (stream != null) streamStart = stream.Position;
 
-            IDocument _document = null;
+            IDocument document = null;
             if (templates.ContainsKey(hardcodedTabel))
             {
                 IImage image = getBWImage(stream, sourceFile);
-                _document = recognize(stream, sourceFile, image);
+                document = recognize(stream, sourceFile, image);
             }
 
             else
             {
-                _document = recognize(stream, sourceFile, null);
+                document = recognize(stream, sourceFile, null);
             }
-            if (_document == null || _document.Pages.Count == 0)
+            if (document == null || document.Pages.Count == 0)
             {
                 return null;
             }
 
-            if (recognitionParams.EnableReprocessing && isRecognizedVeryBad(_document)
-                && _document.Pages[0].Image.ImageColorType != ImageColorTypeEnum.ICT_BlackWhite)
+            if (recognitionParams.EnableReprocessing && isRecognizedVeryBad(document)
+                && document.Pages[0].Image.ImageColorType != ImageColorTypeEnum.ICT_BlackWhite)
             {
                 try
                 {
                     setupImageLoadingParams(true);
 
                     if (stream != null)
-                        stream.Seek(statisStreamStart, SeekOrigin.Begin);
-                    IDocument _recheckedDocument = recognize(stream, sourceFile, _document.Pages[0].Image.ColorImage);
-                    _document = chooseBestResult(_document, _recheckedDocument);
+                        stream.Seek(streamStart, SeekOrigin.Begin);
+                    IDocument recheckedDocument = recognize(stream, sourceFile, document.Pages[0].Image.ColorImage);
+                    document = chooseBestResult(document, recheckedDocument);
                 }
                 finally
                 {
@@ -247,22 +247,22 @@ namespace TORLATIX.Recognition
 
             FireStepCompleted(RecognitionStep.ImageRecognized);
 
-            if (_document.DocumentDefinition == null)
+            if (document.DocumentDefinition == null)
             {
                 GC.Collect();
                 return null;
             }
 
-            WorkTemplate _template = (WorkTemplate)templates[_document.DocumentDefinition.Name];
+            WorkTemplate template = templates[document.DocumentDefinition.Name];
 
-            FCEngine.IImageDocument docImage = _document.Pages[0].Image;
+            FCEngine.IImageDocument docImage = document.Pages[0].Image;
             IImage bwImage = docImage.BlackWhiteImage;
             if (docImage.ImageColorType == ImageColorTypeEnum.ICT_Gray || docImage.ImageColorType == ImageColorTypeEnum.ICT_Color)
                 bwImage = docImage.ColorImage;
 
             //construct image
             string tmpFile = "";
-            Bitmap _bmp = null;
+            Bitmap bmp = null;
             if (_isServer)
             {
                 tmpFile = System.IO.Path.GetTempFileName();
@@ -270,7 +270,7 @@ namespace TORLATIX.Recognition
                 {
                     bwImage.WriteToFile(tmpFile, ImageFileFormatEnum.IFF_Tif, null, ImageCompressionTypeEnum.ICT_CcittGroup4);
 
-                    _bmp = (Bitmap)System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(tmpFile)));
+                    bmp = (Bitmap)System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(tmpFile)));
                 }
                 finally
                 {
@@ -280,17 +280,17 @@ namespace TORLATIX.Recognition
             else
             {
                 IHandle handle = bwImage.GetPicture(null, 0);
-                _bmp = (Bitmap)System.Drawing.Image.FromHbitmap(handle.Handle);
+                bmp = System.Drawing.Image.FromHbitmap(handle.Handle);
                 handle.CloseHandle();
             }
 
-            _bmp.SetResolution(300.0F, 300.0F);
+            bmp.SetResolution(300.0F, 300.0F);
 
             RecognitionResultCreator creator = new RecognitionResultCreator(_engine, recognitionParams);
-            RecognitionResult _recognitionResult = creator.GetUserResult(_document, _template, _bmp);
+            RecognitionResult recognitionResult = creator.GetUserResult(document, template, bmp);
             GC.Collect();
 
-            return _recognitionResult;
+            return recognitionResult;
         }
 
         public Boolean CheckTemplateIsLicensed()

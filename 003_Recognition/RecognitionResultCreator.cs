@@ -27,21 +27,21 @@ namespace TORLATIX.Recognition
 
       IFields sections = document.Sections;
       RotationTypeEnum rotationType = document.Pages[0].ImageRotation;
-      int image_rotation = 0;
+      int imageRotation = 0;
       switch (rotationType)
       {
         case RotationTypeEnum.RT_Clockwise:
-          image_rotation = 90;
+          imageRotation = 90;
           break;
         case RotationTypeEnum.RT_Upsidedown:
-          image_rotation = 180;
+          imageRotation = 180;
           break;
         case RotationTypeEnum.RT_Counterclockwise:
-          image_rotation = 270;
+          imageRotation = 270;
           break;
       }
 
-      RecognitionResult recognitionResult = new RecognitionResult(template, bitmap, image_rotation, _recognitionParams.AllowNewBehaviour);
+      RecognitionResult recognitionResult = new RecognitionResult(template, bitmap, imageRotation, _recognitionParams.AllowNewBehaviour);
       var names = new HashSet<string>();
       var leafFields = new List<TemplateField>(template.GetLeafFields());
 

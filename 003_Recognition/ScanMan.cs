@@ -62,7 +62,7 @@ namespace TORLATIX.Recognition
         public bool Contains(string name)
         {
             foreach (IScaner scaner in this.scaners)
-                if (((Scaner)scaner).Name == name)
+                if (scaner.Name == name)
                     return true;
             return false;
         }
@@ -72,8 +72,8 @@ namespace TORLATIX.Recognition
         public void Dispose()
         {
             Marshal.ReleaseComObject(scanManager);
-            foreach (IScaner engine in scaners)
-                ((Scaner)engine).Dispose();
+            foreach (IScaner scaner in scaners)
+                ((Scaner)scaner).Dispose();
             scaners = null;
         }
     }
@@ -86,9 +86,9 @@ namespace TORLATIX.Recognition
         private bool loaded;
         
 
-        internal Scaner(string name, ScanMan _scanMan)
+        internal Scaner(string name, ScanMan scanMan)
         {
-            scanMan = _scanMan;
+            this.scanMan = scanMan;
             this.name = name;
          }
 
@@ -115,60 +115,60 @@ namespace TORLATIX.Recognition
 
         #endregion
 
-        private void LoadScanerSettings(string name, ScanSettings scaner)
+        private void LoadScanerSettings(string name, ScanSettings settings)
         {
-            IScanSourceSettings engScaner = scanMan.ScanManager.get_ScanSourceSettings(name);
+            IScanSourceSettings engineSettings = scanMan.ScanManager.get_ScanSourceSettings(name);
 
-            scaner.Brightness = engScaner.Brightness;
-            scaner.BrightnessControl = (ScanBrightnessControl)engScaner.BrightnessControl;
-            scaner.Compression = (ScanCompressionType)engScaner.CompressionType;
-            scaner.Delay = engScaner.Delay;
-            scaner.DuplexMode = engScaner.DuplexMode;
-            scaner.PaperBottom = engScaner.PaperBottom;
-            scaner.PaperLeft = engScaner.PaperLeft;
-            scaner.PaperRight = engScaner.PaperRight;
-            scaner.PaperSize = (ScanPaperSize)engScaner.PaperSize;
-            scaner.PaperTop = engScaner.PaperTop;
-            scaner.PauseBetweenPages = engScaner.PauseBetweenPages;
-            scaner.PictureMode = (ScanPictureMode)engScaner.PictureMode;
-            scaner.Resolution = engScaner.Resolution;
-            scaner.RotationAngle = (ScanPageRotationAngle)engScaner.RotationAngle;
-            scaner.StopBetweenPages = engScaner.StopBetweenPages;
-            scaner.UseFeeder = engScaner.UseFeeder;
+            settings.Brightness = engineSettings.Brightness;
+            settings.BrightnessControl = (ScanBrightnessControl)engineSettings.BrightnessControl;
+            settings.Compression = (ScanCompressionType)engineSettings.CompressionType;
+            settings.Delay = engineSettings.Delay;
+            settings.DuplexMode = engineSettings.DuplexMode;
+            settings.PaperBottom = engineSettings.PaperBottom;
+            settings.PaperLeft = engineSettings.PaperLeft;
+            settings.PaperRight = engineSettings.PaperRight;
+            settings.PaperSize = (ScanPaperSize)engineSettings.PaperSize;
+            settings.PaperTop = engineSettings.PaperTop;
+            settings.PauseBetweenPages = engineSettings.PauseBetweenPages;
+            settings.PictureMode = (ScanPictureMode)engineSettings.PictureMode;
+            settings.Resolution = engineSettings.Resolution;
+            settings.RotationAngle = (ScanPageRotationAngle)engineSettings.RotationAngle;
+            settings.StopBetweenPages = engineSettings.StopBetweenPages;
+            settings.UseFeeder = engineSettings.UseFeeder;
     
             
 
-            Marshal.ReleaseComObject(engScaner);
+            Marshal.ReleaseComObject(engineSettings);
         }
 
-        private void SaveScanerSettings(string name, ScanSettings scaner)
+        private void SaveScanerSettings(string name, ScanSettings settings)
         {
-            IScanSourceSettings engScaner = scanMan.ScanManager.get_ScanSourceSettings(name);
+            IScanSourceSettings engineSettings = scanMan.ScanManager.get_ScanSourceSettings(name);
 
-            engScaner.Brightness = scaner.Brightness;
-            engScaner.BrightnessControl = (FCEngine.ScanBrightnessControlEnum)scaner.BrightnessControl;
-            engScaner.CompressionType = (FCEngine.ScanCompressionTypeEnum)scaner.Compression;
-            engScaner.Delay = scaner.Delay;
-            engScaner.DuplexMode = scaner.DuplexMode;
+            engineSettings.Brightness = settings.Brightness;
+            engineSettings.BrightnessControl = (FCEngine.ScanBrightnessControlEnum)settings.BrightnessControl;
+            engineSettings.CompressionType = (FCEngine.ScanCompressionTypeEnum)settings.Compression;
+            engineSettings.Delay = settings.Delay;
+            engineSettings.DuplexMode = settings.DuplexMode;
             
-            engScaner.PaperSize = (FCEngine.ScanPaperSizeEnum)scaner.PaperSize;
-            if( scaner.PaperSize == ScanPaperSize.Custom)
+            engineSettings.PaperSize = (FCEngine.ScanPaperSizeEnum)settings.PaperSize;
+            if( settings.PaperSize == ScanPaperSize.Custom)
             {
-                engScaner.PaperBottom = scaner.PaperBottom;
-                engScaner.PaperLeft = scaner.PaperLeft;
-                engScaner.PaperRight = scaner.PaperRight;
-                engScaner.PaperTop = scaner.PaperTop;
+                engineSettings.PaperBottom = settings.PaperBottom;
+                engineSettings.PaperLeft = settings.PaperLeft;
+                engineSettings.PaperRight = settings.PaperRight;
+                engineSettings.PaperTop = settings.PaperTop;
             }
-            engScaner.PauseBetweenPages = scaner.PauseBetweenPages;
-            engScaner.PictureMode = (FCEngine.ScanPictureModeEnum)scaner.PictureMode;
-            engScaner.Resolution = scaner.Resolution;
-            engScaner.RotationAngle = (FCEngine.ScanPageRotationAngleEnum)scaner.RotationAngle;
-            engScaner.StopBetweenPages = scaner.StopBetweenPages;
-            engScaner.UseFeeder = scaner.UseFeeder;
+            engineSettings.PauseBetweenPages = settings.PauseBetweenPages;
+            engineSettings.PictureMode = (FCEngine.ScanPictureModeEnum)settings.PictureMode;
+            engineSettings.Resolution = settings.Resolution;
+            engineSettings.RotationAngle = (FCEngine.ScanPageRotationAngleEnum)settings.RotationAngle;
+            engineSettings.StopBetweenPages = settings.StopBetweenPages;
+            engineSettings.UseFeeder = settings.UseFeeder;
 
             
-            scanMan.ScanManager.set_ScanSourceSettings(name, engScaner);
-            Marshal.ReleaseComObject(engScaner);
+            scanMan.ScanManager.set_ScanSourceSettings(name, engineSettings);
+            Marshal.ReleaseComObject(engineSettings);
         }
 
         /// <summary>

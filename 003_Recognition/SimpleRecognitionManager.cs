@@ -150,12 +150,12 @@ namespace TORLATIX.Recognition
             RecognitionResult result = null;
             foreach (string name in templateNames)
             {
-                IFormsRecognitionEngine irce = engines[name];
+                IFormsRecognitionEngine recognitionEngine = engines[name];
 
-                if (irce.Count == 0)
+                if (recognitionEngine.Count == 0)
                     continue;
 
-                result = irce.Recognize(stream, filePath, true);
+                result = recognitionEngine.Recognize(stream, filePath, true);
                 if (result != null && result.Matched)
                     break;
             }
@@ -179,10 +179,9 @@ namespace TORLATIX.Recognition
                 if (recognitionEngines.ContainsKey(template.Name))
                     throw new Exception(string.Format("Template {0} already exists.", template.Name));
 
-                IFormsRecognitionEngine irce;
-                irce = FormsRecognitionEngine.Create(template, engine, engineInfo, isServer);
-                irce.Params = recognitionParams;
-                recognitionEngines.Add(template.Name, irce);
+                IFormsRecognitionEngine recognitionEngine = FormsRecognitionEngine.Create(template, engine, engineInfo, isServer);
+                recognitionEngine.Params = recognitionParams;
+                recognitionEngines.Add(template.Name, recognitionEngine);
             }
             return recognitionEngines;
         }

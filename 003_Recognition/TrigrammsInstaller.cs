@@ -23,10 +23,10 @@ namespace TORLATIX.Recognition
 
         public override void Uninstall(IDictionary savedState)
         {
-            Regex rgmFile = new Regex(@"\\\{[0-9A-F]{8}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{12}\}\.amd$", RegexOptions.Singleline);
+            Regex trigramFile = new Regex(@"\\\{[0-9A-F]{8}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{4}-[0-9A-F]{12}\}\.amd$", RegexOptions.Singleline);
             foreach (string file in Directory.GetFiles(ProgramFolders.ProgrammFile("Engine")))
             {
-                if (rgmFile.Match(file).Success)
+                if (trigramFile.Match(file).Success)
                     File.Delete(file);
             }
 

@@ -50,9 +50,9 @@ namespace TORLATIX.Recognition.ParallelWorker
 
         public void DoWarmUp()
         {
-            foreach (IFormsRecognitionEngine ifre in recognitionEngines.Values)
+            foreach (IFormsRecognitionEngine recognitionEngine in recognitionEngines.Values)
             {
-                ifre.WarmUp();
+                recognitionEngine.WarmUp();
             }
         }
 
