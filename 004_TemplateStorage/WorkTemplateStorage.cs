@@ -121,10 +121,10 @@ namespace TORLATIX.TemplateStorage
 				return ret.Apply(new UserErrorResult(reason));
 			}
 
-			WorkTemplate x = this[templatename];
-			Remove(x);
+			WorkTemplate template = this[templatename];
+			Remove(template);
 
-			System.IO.File.Delete(System.IO.Path.Combine(path, x.Name + ".drdot"));
+			System.IO.File.Delete(System.IO.Path.Combine(path, template.Name + ".drdot"));
 
 			FireOnTemplateRemoved(templatename);
 
