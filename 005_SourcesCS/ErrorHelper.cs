@@ -8,14 +8,14 @@ namespace TORLATIX.Tools
     {
         public static string FormatMessage(Exception e)
         {
-            string sMessage = "";
+            string message = "";
             while (e != null)
             {
                 string targetSite = "";
                 if (e.TargetSite != null)
                 {
                     targetSite = e.TargetSite.ToString();
-                    Assembly declaringAssembly = null;
+                    Assembly declaringAssembly;
                     if (e.TargetSite.DeclaringType != null) declaringAssembly = e.TargetSite.DeclaringType.Assembly;
                     else declaringAssembly = e.TargetSite.Module.Assembly;
                     if (declaringAssembly != null)
@@ -24,17 +24,17 @@ namespace TORLATIX.Tools
                 if (e is COMException)
                 {
                     COMException comEx = e as COMException;
-                    sMessage += String.Format("{0} ({1}): {2}\r\n", e.GetType().Name, comEx.ErrorCode, e.Message);
+                    message += String.Format("{0} ({1}): {2}\r\n", e.GetType().Name, comEx.ErrorCode, e.Message);
                 }
                 else
                 {
-                    sMessage += String.Format("{0}: {1}\r\n", e.GetType().Name, e.Message);
+                    message += String.Format("{0}: {1}\r\n", e.GetType().Name, e.Message);
                 }
                 e = e.InnerException;
                 if (e != null)
-                    sMessage += "\r\nInner Exception\r\n";
+                    message += "\r\nInner Exception\r\n";
             }
-            return sMessage;
+            return message;
         }
     }
 }

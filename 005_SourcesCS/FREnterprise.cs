@@ -5,12 +5,11 @@ namespace TORLATIX.Tools
 {
     public static class FREnterprise
     {
-        public static string GertLocalConnectionString()
+        public static string GetLocalConnectionString()
         {
             const string CEE_ENTERPRISE_FOLDER = @"SOFTWARE\TORLATIX\FormReader\6.5\EnterpriseEdition";
             RegistryKey key = Registry.LocalMachine.OpenSubKey(CEE_ENTERPRISE_FOLDER, false);
-            Object temp = key.GetValue("ConnectionString");
-            string ret = (string)temp;
+            string ret = (string)key.GetValue("ConnectionString");
             string encodeKey = "YOUR_DECODE_KEY";
 
             if (ret.Length % 2 != 0) return ret; // not encoded

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 namespace TORLATIX.Tools {
-	[Serializable, DebuggerDisplay("{ToString()")]
+	[Serializable, DebuggerDisplay("{ToString()}")]
 	public class ParamString<T> : IEnumerable<T> where T : IParamChar, new()
 	{
 		bool advance = false;

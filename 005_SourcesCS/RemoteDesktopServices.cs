@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
+using System.Net.Sockets;
 using System.IO;
 
 
@@ -59,12 +60,12 @@ namespace TORLATIX.Tools {
 
 			byte[] data=new byte[size];
 			Marshal.Copy(buf, data, 0, size);
-			BinaryReader r = new BinaryReader(new MemoryStream(data));
-			uint family =r.ReadUInt32();
-			r.ReadUInt16();
+			BinaryReader reader = new BinaryReader(new MemoryStream(data));
+			uint family =reader.ReadUInt32();
+			reader.ReadUInt16();
 			byte[] addr=null;
-			if (family == 23) addr=r.ReadBytes(16);
-			else if (family == 2) addr = r.ReadBytes(4);
+			if (family == (uint)AddressFamily.InterNetworkV6) addr=reader.ReadBytes(16);
+			else if (family == (uint)AddressFamily.InterNetwork) addr = reader.ReadBytes(4);
 			else return IPAddress.None;
 			return new IPAddress(addr);
 			

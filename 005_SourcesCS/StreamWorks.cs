@@ -9,14 +9,14 @@ namespace TORLATIX.Tools {
 			byte[] buf = new byte[portionSize];
 
 			int n = src.Read(buf, 0, portionSize);
-			int l = 0;
+			int copied = 0;
 			while (n > 0)
 			{
-				l += n;
+				copied += n;
 				dst.Write(buf, 0, n);
 				n = src.Read(buf, 0, portionSize);
 			}
-			return l;
+			return copied;
 		}
 
 		public static void CopyStreams(Stream dst, Stream src, int portionSize, long length)

@@ -108,9 +108,9 @@ namespace TORLATIX.Tests
             try
             {
                 enterprise.SetValue("ConnectionString", encoded);
-                Assert.Equal(plain, FREnterprise.GertLocalConnectionString());
+                Assert.Equal(plain, FREnterprise.GetLocalConnectionString());
                 enterprise.SetValue("ConnectionString", "odd");
-                Assert.Equal("odd", FREnterprise.GertLocalConnectionString());
+                Assert.Equal("odd", FREnterprise.GetLocalConnectionString());
             }
             finally
             {

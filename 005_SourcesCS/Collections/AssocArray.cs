@@ -24,10 +24,10 @@ namespace TORLATIX.Tools.Collections
         /// пар имя-значение</param>
         public AssocArray(SimpleXmlTag tag)
         {
-            foreach (SimpleXmlTag itag in tag.Items("item"))
+            foreach (SimpleXmlTag itemTag in tag.Items("item"))
             {
-                itag.AssertAttr("name", "Имя элемента");
-                Set(itag.Get("name", null), itag.Get());
+                itemTag.AssertAttr("name", "Имя элемента");
+                Set(itemTag.Get("name", null), itemTag.Get());
             }
         }
 

@@ -47,7 +47,7 @@ namespace TORLATIX.Tools.Comparer
                 }
 
             // output
-            FindResult FR = new FindResult();
+            FindResult result = new FindResult();
             for (int j = 0; j < text.Length; j++)
             {
                 if (p[search.Length, j + 1] <= diffs)
@@ -60,7 +60,7 @@ namespace TORLATIX.Tools.Comparer
                             int _j = j + 1;
                             // строка поиска в один символ: обратный проход уже стоит в первой строке матрицы
                             if (_i == 1)
-                                FR.Add(new FindElement(_j - 1, 1, null));
+                                result.Add(new FindElement(_j - 1, 1, null));
 
                             for (int t1 = 0; t1 < (p[search.Length, j + 1] + search.Length - 1); t1++)
                             {
@@ -92,7 +92,7 @@ namespace TORLATIX.Tools.Comparer
                                 {
                                     if (p[_i, _j - 1] >= p[_i, _j])
                                     {
-                                        FR.Add(new FindElement(_j - 1, j - _j + 2, null));
+                                        result.Add(new FindElement(_j - 1, j - _j + 2, null));
                                         break;
                                     }
                                 }
@@ -102,7 +102,7 @@ namespace TORLATIX.Tools.Comparer
                 }
             }
 
-            return FR;
+            return result;
         }
     }
 }

@@ -92,13 +92,13 @@ namespace TORLATIX.Tools.Comparer
 
         public static ParamString<ResultChar> Replace(string search, ParamString<ResultChar> replace, ParamString<ResultChar> text, int diffs, bool ignoreCase)
         {
-            List<Interval> IL = Find(search, (string)text, diffs, ignoreCase);
-            if (IL == null)
+            List<Interval> intervals = Find(search, (string)text, diffs, ignoreCase);
+            if (intervals == null)
                 return text;
-            IL.Reverse();
-            foreach (Interval ILitem in IL)
+            intervals.Reverse();
+            foreach (Interval interval in intervals)
             {
-                text = text.Remove(ILitem.Start, ILitem.Length).Insert(ILitem.Start, replace);
+                text = text.Remove(interval.Start, interval.Length).Insert(interval.Start, replace);
             }
             return text;
         }
@@ -135,7 +135,7 @@ namespace TORLATIX.Tools.Comparer
                 }
 
             // output
-            List<Interval> IL = new List<Interval>();
+            List<Interval> intervals = new List<Interval>();
             for (int j = 0; j < text.Length; j++)
             {
                 if (p[search.Length, j + 1] <= diffs)
@@ -177,11 +177,11 @@ namespace TORLATIX.Tools.Comparer
                                 {
                                     if (p[_i, _j - 1] >= p[_i, _j])
                                     {
-                                        Interval I = new Interval();
-                                        I.Start = _j - 1;
-                                        I.Length = j - _j + 2;
-                                        I.Tag = p[search.Length, j + 1];
-                                        IL.Add(I);
+                                        Interval interval = new Interval();
+                                        interval.Start = _j - 1;
+                                        interval.Length = j - _j + 2;
+                                        interval.Tag = p[search.Length, j + 1];
+                                        intervals.Add(interval);
                                         break;
                                     }
                                 }
@@ -190,7 +190,7 @@ namespace TORLATIX.Tools.Comparer
                     }
                 }
             }
-            return IL;
+            return intervals;
         }
 
         public static ParamString<ResultChar> StrongReplace(string search, ParamString<ResultChar> replace, ParamString<ResultChar> text, bool ignoreCase)
@@ -198,21 +198,21 @@ namespace TORLATIX.Tools.Comparer
             if (text == null)
                 return null;
 
-            ParamString<ResultChar> srchtmp = text.ToLower();
-            List<int> L = new List<int>();
-            for (int i = 0; (i < srchtmp.Length) && (i >= 0) && (search.Length > 0); i += search.Length)
+            ParamString<ResultChar> lowerText = text.ToLower();
+            List<int> found = new List<int>();
+            for (int i = 0; (i < lowerText.Length) && (i >= 0) && (search.Length > 0); i += search.Length)
             {
                 if (ignoreCase)
-                    i = srchtmp.IndexOf(search.ToLower(), i);
+                    i = lowerText.IndexOf(search.ToLower(), i);
                 else
                     i = text.IndexOf(search, i);
                 if (i < 0)
                     break;
-                L.Add(i);
+                found.Add(i);
             }
 
-            L.Reverse();
-            foreach (int t in L)
+            found.Reverse();
+            foreach (int t in found)
             {
                 text = text.Remove(t, search.Length).Insert(t, replace);
             }

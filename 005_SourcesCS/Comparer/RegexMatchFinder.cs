@@ -20,19 +20,19 @@ namespace TORLATIX.Tools.Comparer
             {
                 return null;
             }
-            Regex rx = new Regex(search, ignoreCase ? RegexOptions.IgnoreCase : RegexOptions.None);
-            MatchCollection mc = rx.Matches(text);
-            FindResult fr = new FindResult();
-            foreach (Match match in mc)
+            Regex regex = new Regex(search, ignoreCase ? RegexOptions.IgnoreCase : RegexOptions.None);
+            MatchCollection matches = regex.Matches(text);
+            FindResult result = new FindResult();
+            foreach (Match match in matches)
             {
                 Interval[] intervals = new Interval[match.Groups.Count];
                 for (int i = 0; i < match.Groups.Count; i++)
                 {
                     intervals[i] = new Interval(match.Groups[i].Index, match.Groups[i].Length);
                 }
-                fr.Add(new FindElement(match.Index, match.Length, intervals));
+                result.Add(new FindElement(match.Index, match.Length, intervals));
             }
-            return fr;
+            return result;
         }
 
     }

@@ -18,24 +18,24 @@ namespace TORLATIX.Tools.Comparer
 
         public string Replace(string search, string replace)
         {
-            FindResult FR = finder.Find(search, text);
-            if (FR == null)
+            FindResult found = finder.Find(search, text);
+            if (found == null)
             {
                 return text;
             }
-            FR.Reverse();
-            foreach (FindElement FE in FR)
+            found.Reverse();
+            foreach (FindElement element in found)
             {
                 string replacing = replace;
-                if (FE.Replacements != null)
+                if (element.Replacements != null)
                 {
-                    for (int i = 0; i < FE.Replacements.Length; i++)
+                    for (int i = 0; i < element.Replacements.Length; i++)
                     {
-                        replacing = replacing.Replace("{" + i.ToString() + "}", text.Substring(FE.Replacements[i].Start, FE.Replacements[i].Length));
+                        replacing = replacing.Replace("{" + i.ToString() + "}", text.Substring(element.Replacements[i].Start, element.Replacements[i].Length));
                     }
                 }
 
-                text = text.Remove(FE.Start, FE.Length).Insert(FE.Start, replacing);
+                text = text.Remove(element.Start, element.Length).Insert(element.Start, replacing);
             }
             return text;
         }
@@ -55,23 +55,23 @@ namespace TORLATIX.Tools.Comparer
 
         public ParamString<ResultChar> Replace(string search, ParamString<ResultChar> replace)
         {
-            FindResult FR = finder.Find(search, (string)text);
-            if (FR == null)
+            FindResult found = finder.Find(search, (string)text);
+            if (found == null)
             {
                 return text;
             }
-            FR.Reverse();
-            foreach (FindElement FE in FR)
+            found.Reverse();
+            foreach (FindElement element in found)
             {
                 ParamString<ResultChar> replacing = replace;
-                if (FE.Replacements != null)
+                if (element.Replacements != null)
                 {
-                    for (int i = 0; i < FE.Replacements.Length; i++)
+                    for (int i = 0; i < element.Replacements.Length; i++)
                     {
-                        replacing = replacing.Replace("{" + i.ToString() + "}", text.Substring(FE.Replacements[i].Start, FE.Replacements[i].Length));
+                        replacing = replacing.Replace("{" + i.ToString() + "}", text.Substring(element.Replacements[i].Start, element.Replacements[i].Length));
                     }
                 }
-                text = text.Remove(FE.Start, FE.Length).Insert(FE.Start, replacing);
+                text = text.Remove(element.Start, element.Length).Insert(element.Start, replacing);
             }
             return text;
         }

@@ -20,22 +20,22 @@ namespace TORLATIX.Tools.Comparer
                 return null;
             }
 
-            string tmp = text.Clone() as string;
+            string searched = text;
             if (ignoreCase)
-                tmp = tmp.ToLower();
-            FindResult FR = new FindResult();
-            for (int i = 0; (i < tmp.Length) && (i >= 0) && (search.Length > 0); i += search.Length)
+                searched = searched.ToLower();
+            FindResult result = new FindResult();
+            for (int i = 0; (i < searched.Length) && (i >= 0) && (search.Length > 0); i += search.Length)
             {
                 if (ignoreCase)
-                    i = tmp.IndexOf(search.ToLower(), i);
+                    i = searched.IndexOf(search.ToLower(), i);
                 else
                     i = text.IndexOf(search, i);
                 if (i < 0)
                     break;
-                FR.Add(new FindElement(i, search.Length, null));
+                result.Add(new FindElement(i, search.Length, null));
             }
 
-            return FR;
+            return result;
         }
     }
 }

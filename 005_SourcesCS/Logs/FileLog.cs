@@ -30,9 +30,9 @@ namespace TORLATIX.Tools.Logs
                     var path = Path.Combine(dir, eventSource + ".log");
 
                     Directory.CreateDirectory(dir);
-                    var f = File.Open(path, reset ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-                    f.Seek(0, SeekOrigin.End);
-                    file = new StreamWriter(f);
+                    var stream = File.Open(path, reset ? FileMode.Create : FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    stream.Seek(0, SeekOrigin.End);
+                    file = new StreamWriter(stream);
 
                     if (file.BaseStream.Length > rotateSize)
                     {
@@ -48,7 +48,6 @@ namespace TORLATIX.Tools.Logs
                 if (file != null) break;
             }
             while ((DateTime.Now - start).TotalMilliseconds < 100);
-            this.eventSource = eventSource;
         }
 
         private void RotateFile()

@@ -11,7 +11,7 @@ namespace TORLATIX.Tools.Xml
     /// <summary> Представляет работу с неассоциативным контейнером typeless элементов (для работы с XML)</summary>
     public class SimpleXmlTag: SimpleParams, IParametersCollection
     {
-        #region /// <summary> Базовые данные контейнера (XmlElement и список сообщений об ошибках) </summary> /// region ===============================================
+        #region Базовые данные контейнера (XmlElement и список сообщений об ошибках)
         XmlElement source;        
         /// <summary> XmlElement, лежащий в основе контейнера</summary>
         public XmlElement Source
@@ -525,6 +525,6 @@ namespace TORLATIX.Tools.Xml
         {
             return source.OuterXml;
         }
-        #endregion===========================================================
+        #endregion
     }
 }
