@@ -36,17 +36,17 @@ namespace TORLATIX.Objects {
 				parameterPattern = "?";
 
 			} else if(sb.Provider.StartsWith("MSDAORA")) {
-				OleDbConnectionStringBuilder sb1 = new OleDbConnectionStringBuilder(sb.ToString());
-				sb1.Remove("Provider");
+				OleDbConnectionStringBuilder withoutProvider = new OleDbConnectionStringBuilder(sb.ToString());
+				withoutProvider.Remove("Provider");
 				factory = OracleClientFactory.Instance;
-				connection = new OracleConnection(sb1.ToString());
+				connection = new OracleConnection(withoutProvider.ToString());
 				parameterPattern = @":\1";
 
 			} else if(sb.Provider.StartsWith("SQLNCLI")) {
-				OleDbConnectionStringBuilder sb1 = new OleDbConnectionStringBuilder(sb.ToString());
-				sb1.Remove("Provider");
+				OleDbConnectionStringBuilder withoutProvider = new OleDbConnectionStringBuilder(sb.ToString());
+				withoutProvider.Remove("Provider");
 				factory = SqlClientFactory.Instance;
-				connection = new SqlConnection(sb1.ToString());
+				connection = new SqlConnection(withoutProvider.ToString());
 				parameterPattern = @"@\1";
 			}
 
