@@ -66,7 +66,7 @@ namespace TORLATIX.PassportReaderSdk
 
     public void SaveTo(Image img, string filename, ImageType type)
     {
-      var stream = File.OpenWrite(filename);
+      var stream = File.Create(filename);
       try
       {
         SaveImage(img, stream, ConvImageType(type));
@@ -79,29 +79,40 @@ namespace TORLATIX.PassportReaderSdk
 
     public void SaveImage(Image img, Stream stream, string mime)
     {
+      Bitmap resized = null;
       if (dpi > 0)
       {
         var width = (int)Math.Round(img.Width * dpi / img.HorizontalResolution);
         var height = (int)Math.Round(img.Height * dpi / img.VerticalResolution);
         if (width != img.Width || height != img.Height)
         {
-          var resized = ImageWork.Resize(img, width, height, InterpolationMode.Bicubic);
+          resized = ImageWork.Resize(img, width, height, InterpolationMode.Bicubic);
           resized.SetResolution(dpi, dpi);
           img = resized;
         }
       }
-      if (compression > 0)
+      try
       {
-        var codecInfo = GetEncoder(mime);
-        var encoder = System.Drawing.Imaging.Encoder.Quality;
-        var encoderParameters = new EncoderParameters(1);
-        encoderParameters.Param[0] = new EncoderParameter(encoder, compression);
-        img.Save(stream, codecInfo, encoderParameters);
+        if (compression > 0)
+        {
+          var codecInfo = GetEncoder(mime);
+          var encoder = System.Drawing.Imaging.Encoder.Quality;
+          using (var encoderParameters = new EncoderParameters(1))
+          {
+            encoderParameters.Param[0] = new EncoderParameter(encoder, compression);
+            img.Save(stream, codecInfo, encoderParameters);
+          }
+        }
+        else
+        {
+          var codecInfo = GetEncoder(mime);
+          img.Save(stream, codecInfo, null);
+        }
       }
-      else
+      finally
       {
-        var codecInfo = GetEncoder(mime);
-        img.Save(stream, codecInfo, null);
+        if (resized != null)
+          resized.Dispose();
       }
     }
 
@@ -119,7 +130,7 @@ namespace TORLATIX.PassportReaderSdk
 
     private static ImageCodecInfo GetEncoder(string mime)
     {
-      foreach (var encoder in ImageCodecInfo.GetImageDecoders())
+      foreach (var encoder in ImageCodecInfo.GetImageEncoders())
       {
         if (encoder.MimeType == mime) return encoder;
       }

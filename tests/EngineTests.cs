@@ -345,6 +345,8 @@ namespace TORLATIX.Tests
                 photo.SaveTo(file, type);
                 Assert.Equal(new Size(500, 600), new Bitmap(file).Size);
             }
+            photo.SaveTo(Path.Combine(dir, "photo.Bmp"), ImageType.Png);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "photo.Png")), File.ReadAllBytes(Path.Combine(dir, "photo.Bmp")));
             sdk.Images.Dpi = 150;
             sdk.Images.Compression = 30;
             Bitmap small = new Bitmap(photo.SaveTemp(ImageType.Jpeg));
