@@ -73,6 +73,8 @@ namespace TORLATIX.Recognition
         }
 
       }
+      if (_coordsCache != null)
+        _coordsCache.ForEach(matrix => matrix.Dispose());
       return recognitionResult;
     }
 

@@ -41,10 +41,18 @@ namespace TORLATIX.Recognition
         {
             LoadLibraryEx(Path.Combine(initParams.FCEnginePath, "FCEngine.dll"), IntPtr.Zero, LOAD_WITH_ALTERED_SEARCH_PATH);
             loadEngine(initParams);
-            engine.ApplicationTitle = "TORLATIX Passport Reader SDK";
-            engine.MessagesLanguage = MessagesLanguageEnum.ML_English;
+            try
+            {
+                engine.ApplicationTitle = "TORLATIX Passport Reader SDK";
+                engine.MessagesLanguage = MessagesLanguageEnum.ML_English;
 
-            recognitionEngines = LoadTemplates(engine, templateStorage, false, recognitionParams);
+                recognitionEngines = LoadTemplates(engine, templateStorage, false, recognitionParams);
+            }
+            catch
+            {
+                unloadEngine(ref engine);
+                throw;
+            }
         }
 
         /// <summary>
@@ -136,7 +144,7 @@ namespace TORLATIX.Recognition
                 {
                     string trimmed = tmplName.Trim();
                     if (!engines.ContainsKey(trimmed))
-                        throw new ArgumentOutOfRangeException("templateName", "Template " + templateName + " not found");
+                        throw new ArgumentOutOfRangeException("templateName", "Template " + trimmed + " not found");
 
                     templateNames.Add(trimmed);
                 }

@@ -155,7 +155,7 @@ namespace TORLATIX.Tests
             using (Stream stream = File.OpenRead(passport))
                 Assert.Equal("450912", sdk.Recognize(stream, "Passport_RU").FieldValue("Number", null));
             Assert.Null(sdk.Recognize(Pages.Save(Pages.Draw("RECEIPT", "IVANOV", "", "", Color.Black)), null));
-            Assert.Throws<ArgumentOutOfRangeException>(() => sdk.Recognize(passport, "Passport_RU, Visa_RU"));
+            Assert.StartsWith("Template Visa_RU not found", Assert.Throws<ArgumentOutOfRangeException>(() => sdk.Recognize(passport, "Passport_RU, Visa_RU")).Message);
             Assert.Equal("file not found", Assert.Throws<ArgumentException>(() => sdk.Recognize(passport + ".missing", null)).Message);
             sdk.Close();
 
