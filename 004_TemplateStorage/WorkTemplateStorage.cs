@@ -107,7 +107,8 @@ namespace TORLATIX.TemplateStorage
 		public void Close()
 		{
 			lock (staticLock) {
-				current = null;
+				if (current == this)
+					current = null;
 				opened.Remove(path);
 			}
 		}

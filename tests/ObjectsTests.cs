@@ -363,6 +363,9 @@ namespace TORLATIX.Tests
             string created = Path.Combine(dir, "new");
             Assert.Empty(WorkTemplateStorage.OpenLocal(created, true));
             Assert.True(Directory.Exists(created));
+            WorkTemplateStorage local = WorkTemplateStorage.Current;
+            WorkTemplateStorage.OpenStorage(dir).Close();
+            Assert.Same(local, WorkTemplateStorage.Current);
         }
     }
 
