@@ -30,6 +30,8 @@ namespace TORLATIX.Tools
                 {
                     message += String.Format("{0}: {1}\r\n", e.GetType().Name, e.Message);
                 }
+                if (targetSite.Length > 0)
+                    message += "   at " + targetSite + "\r\n";
                 e = e.InnerException;
                 if (e != null)
                     message += "\r\nInner Exception\r\n";

@@ -34,15 +34,25 @@ namespace TORLATIX.Tools.Logs
                     stream.Seek(0, SeekOrigin.End);
                     file = new StreamWriter(stream);
 
-                    if (file.BaseStream.Length > rotateSize)
+                    if (file.BaseStream.Length > rotateSize && writeLock.WaitOne(1000, true))
                     {
-                        RotateFile();
+                        try
+                        {
+                            RotateFile();
+                        }
+                        finally
+                        {
+                            writeLock.ReleaseMutex();
+                        }
                     }
                 }
                 catch (Exception)
                 {
+                    if (file != null)
+                        file.Close();
                     file = null;
-                    throw;
+                    if ((DateTime.Now - start).TotalMilliseconds >= 100)
+                        throw;
                 }
 
                 if (file != null) break;

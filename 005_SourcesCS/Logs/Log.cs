@@ -264,12 +264,12 @@ namespace TORLATIX.Tools.Logs
         public string GetTrace()
         {
             string s = "TraceList:";
-            for (int i = traceHead + 1; i < trace.Length; i++)
+            for (int i = traceHead; i < trace.Length; i++)
             {
                 if (!string.IsNullOrEmpty(trace[i]))
                     s = s + "\r\n" + trace[i];
             }
-            for (int i = 0; i < traceHead + 1; i++)
+            for (int i = 0; i < traceHead; i++)
             {
                 if (!string.IsNullOrEmpty(trace[i]))
                     s = s + "\r\n" + trace[i];
