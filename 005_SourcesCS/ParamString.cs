@@ -177,7 +177,7 @@ namespace TORLATIX.Tools {
 			ParamString<T> r = new ParamString<T>(this, 0, start);
 			r.Append(value, 0);
 			r.Append(this, start);
-			advance |= value.advance;
+			r.advance |= value.advance;
 			return r;
 		}
 
@@ -213,9 +213,9 @@ namespace TORLATIX.Tools {
 		/// </summary>
 		public ParamString<T> Replace(string oldValue, ParamString<T> newValue)
 		{
-			advance |= newValue.advance;
-			if (oldValue == null) return new ParamString<T>(this, 0, -1);
+			if (string.IsNullOrEmpty(oldValue)) return new ParamString<T>(this, 0, -1);
 			ParamString<T> res = new ParamString<T>();
+			if (newValue != null) res.advance = newValue.advance;
 			int i;
 			for (i = 0; i <= Length - oldValue.Length; i++)
 			{
