@@ -9,7 +9,7 @@ namespace TORLATIX.Tools {
 
 		public VersionInfo(string versionString) {
 			if (String.IsNullOrEmpty(versionString)) return;
-			System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"(?'p1'[0-9]{1,6})($|\.(?'p2'[0-9]{1,6}))($|\.(?'p3'[0-9]{1,6}))($|\.(?'p4'[0-9]{1,6}))$", System.Text.RegularExpressions.RegexOptions.Singleline);
+			System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"^(?'p1'[0-9]{1,6})($|\.(?'p2'[0-9]{1,6}))($|\.(?'p3'[0-9]{1,6}))($|\.(?'p4'[0-9]{1,6}))$", System.Text.RegularExpressions.RegexOptions.Singleline);
 			System.Text.RegularExpressions.Match m = r.Match(versionString.Trim());
 			if(!m.Success) throw new ArgumentException();
 			if (m.Groups["p1"].Success) parts[0] = Int32.Parse(m.Groups["p1"].Value);

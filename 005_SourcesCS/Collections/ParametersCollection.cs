@@ -112,6 +112,7 @@ namespace TORLATIX.Tools.Collections
             if (this.parent.Contains(name))
             {
                 string value = this.Get(name, (string)null);
+                variants = (string[])variants.Clone();
                 Array.Sort(variants, StringComparer.OrdinalIgnoreCase);
                 if (Array.BinarySearch(variants, value, StringComparer.OrdinalIgnoreCase) >= 0)
                 {

@@ -14,7 +14,7 @@ namespace TORLATIX.Tools.WorkResult
         {
             get
             {
-                return String.Format(name);
+                return name;
             }
         }
     }

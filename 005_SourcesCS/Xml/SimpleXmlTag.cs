@@ -107,6 +107,7 @@ namespace TORLATIX.Tools.Xml
             if (source.HasAttribute(name))
             {
                 string value = Get(name, null);
+                variants = (string[])variants.Clone();
                 Array.Sort(variants, StringComparer.OrdinalIgnoreCase);
                 if (Array.BinarySearch(variants, value, StringComparer.OrdinalIgnoreCase) >= 0)
                     return false;
@@ -401,7 +402,7 @@ namespace TORLATIX.Tools.Xml
         public static SimpleXmlTag Load(string filename, string rootNodeName)
         {
             XmlDocument doc = new XmlDocument();
-            if (File.Exists(filename))
+            if (File.Exists(filename) && new FileInfo(filename).Length > 0)
                 doc.Load(filename);
             if (doc.DocumentElement == null)
                 return SimpleXmlTag.Create(rootNodeName);
@@ -508,7 +509,8 @@ namespace TORLATIX.Tools.Xml
 
         public SimpleXmlTag Parent()
         {
-            return new SimpleXmlTag((XmlElement)source.ParentNode, listing);
+            XmlElement parent = source.ParentNode as XmlElement;
+            return parent == null ? null : new SimpleXmlTag(parent, listing);
         }
 
         public void SetVal(string name, object value)
