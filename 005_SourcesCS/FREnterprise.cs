@@ -9,7 +9,7 @@ namespace TORLATIX.Tools
         {
             const string CEE_ENTERPRISE_FOLDER = @"SOFTWARE\TORLATIX\FormReader\6.5\EnterpriseEdition";
             RegistryKey key = Registry.LocalMachine.OpenSubKey(CEE_ENTERPRISE_FOLDER, false);
-            string ret = (string)key.GetValue("ConnectionString");
+            string ret = (key == null) ? "" : (string)key.GetValue("ConnectionString", "");
             string encodeKey = "YOUR_DECODE_KEY";
 
             if (ret.Length % 2 != 0) return ret; // not encoded

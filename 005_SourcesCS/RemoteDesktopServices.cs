@@ -20,6 +20,9 @@ namespace TORLATIX.Tools {
 
 		[DllImport("Wtsapi32.dll", SetLastError = true)]
 		static extern Int32 WTSQuerySessionInformation(int hServer, int SessionId, WTS_INFO_CLASS WTSInfoClass, out IntPtr ppBuffer, out Int32 pBytesReturned);
+
+		[DllImport("Wtsapi32.dll")]
+		static extern void WTSFreeMemory(IntPtr pMemory);
 		private enum WTS_INFO_CLASS
 		{
 			WTSInitialProgram,
@@ -60,6 +63,7 @@ namespace TORLATIX.Tools {
 
 			byte[] data=new byte[size];
 			Marshal.Copy(buf, data, 0, size);
+			WTSFreeMemory(buf);
 			BinaryReader reader = new BinaryReader(new MemoryStream(data));
 			uint family =reader.ReadUInt32();
 			reader.ReadUInt16();

@@ -160,3 +160,9 @@ int WTSQuerySessionInformation(int server, int session, int info, void **buffer,
 	*size = 24;
 	return 1;
 }
+
+/* wtsapi32: frees what WTSQuerySessionInformation gave */
+void WTSFreeMemory(void *memory)
+{
+	free(memory);
+}
