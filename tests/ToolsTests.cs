@@ -36,6 +36,8 @@ namespace TORLATIX.Tests
             Assert.Equal("<not xml>", loaded.GetHuge("huge"));
             Assert.Equal(new byte[] { 1, 2, 3 }, loaded.GetData("data"));
             Assert.Null(loaded["missing"]);
+            Assert.Null(loaded.Parent());
+            Assert.Equal("settings", SimpleXmlTag.Load(Path.GetTempFileName(), "settings").Name);
         }
 
         [Fact]
@@ -58,6 +60,9 @@ namespace TORLATIX.Tests
             Assert.IsType<TagNotFoundError>(tag.Listing[4]);
             Assert.False(tag.Listing.CanContinue);
             Assert.Throws<Exception>(() => tag.ThrowOnErrors());
+            string[] modes = { "Slow", "Other" };
+            Assert.False(tag.AssertAttrItems("mode", false, modes));
+            Assert.Equal(new[] { "Slow", "Other" }, modes);
         }
 
         [Fact]
@@ -76,6 +81,9 @@ namespace TORLATIX.Tests
             ParametersCollection parameters = new ParametersCollection(loaded);
             Assert.Equal(1, parameters.Get("first", 0));
             Assert.Equal("none", parameters.Get("third", "none"));
+            string[] allowed = { "two", "one" };
+            Assert.False(parameters.AssertAttrList("second", false, allowed));
+            Assert.Equal(new[] { "two", "one" }, allowed);
         }
     }
 
@@ -104,6 +112,12 @@ namespace TORLATIX.Tests
             Assert.Equal("BC", text.Substring(1, 3).Replace("-", "").ToString());
             Assert.Equal("B-", text.TrimStart(new[] { 'A' }).TrimEnd(new[] { 'C', 'D' }).ToString());
             Assert.Throws<ArgumentOutOfRangeException>(() => text.Remove(4, 2));
+            Assert.Equal("AB-CD", text.Replace("", "x").ToString());
+            ParamString<ResultChar> plain = "a-b";
+            Assert.Equal("ab", plain.Replace("-", null).ToString());
+            plain.Insert(1, Chars("x", true));
+            plain.Replace("-", Chars("y", true));
+            Assert.False(plain.Advance);
 
             SimpleXmlTag saved = SimpleXmlTag.Create("char");
             result[1].Save(saved);
@@ -178,6 +192,12 @@ namespace TORLATIX.Tests
             text = ReadShared(Path.Combine(dir, source + ".log"));
             Assert.Contains("second writer", text);
             Assert.Contains("step two", text);
+            for (int i = 1; i <= 13; i++)
+                log.WriteTrace("trace " + i);
+            log.Write("failed again", System.Diagnostics.EventLogEntryType.Error);
+            Assert.Contains("failed againTraceList:\r\ntrace 2\r\ntrace 3\r\n", ReadShared(Path.Combine(dir, source + ".log")));
+            Assert.Contains("trace 12\r\ntrace 13" + Environment.NewLine, ReadShared(Path.Combine(dir, source + ".log")));
+            Assert.Contains("   at Void .ctor(System.String) in TORLATIX.Tools, Version=", ErrorHelper.FormatMessage(Assert.Throws<ArgumentException>(() => new VersionInfo("x"))));
 
             string original = Path.GetTempFileName();
             File.WriteAllText(original, "scan");
@@ -211,6 +231,25 @@ namespace TORLATIX.Tests
             string text = ReadShared(Path.Combine(dir, source + ".log"));
             Assert.Contains("new line", text);
             Assert.DoesNotContain("old line", text);
+
+            // the rotation can't make its folder: the log fails and leaves its file free
+            string alone = Path.Combine(dir, source + "alone.log");
+            File.WriteAllText(alone, "old line");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.GetTempFileName());
+            try
+            {
+                Assert.ThrowsAny<IOException>(() => new FileLog(source + "alone", false, 4));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", kept);
+            }
+            Stream held = File.Open(alone, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+
+            // a file held for a moment by another writer is waited for
+            using (new System.Threading.Timer(state => held.Close(), null, 10, System.Threading.Timeout.Infinite))
+                new FileLog(source + "alone", false, 1 << 20).Write("after the wait", System.Diagnostics.EventLogEntryType.Information);
+            Assert.Contains("after the wait", ReadShared(alone));
         }
 
         static string ReadShared(string path)
@@ -233,6 +272,7 @@ namespace TORLATIX.Tests
             Assert.True(new VersionInfo("2") == new VersionInfo(2, 0));
             Assert.True(v == 1);
             Assert.Throws<ArgumentException>(() => new VersionInfo("1.x"));
+            Assert.Throws<ArgumentException>(() => new VersionInfo("1.2.3.4.5"));
 
             // raw image of an indexed bitmap
             Bitmap indexed = new Bitmap(5, 3, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
@@ -275,6 +315,7 @@ namespace TORLATIX.Tests
             listing.Apply(new FolderNotFoundError("nowhere"));
             Assert.False(listing.CanContinue);
             Assert.Contains("nowhere", listing.GetListing());
+            Assert.Contains("{0} is open", listing.Apply(new UserErrorResult("{0} is open")).GetListing());
         }
 
         class VetoList : ControlledList<int>

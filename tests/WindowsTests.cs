@@ -116,6 +116,7 @@ namespace TORLATIX.Tests
             {
                 Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\TORLATIX\FormReader");
             }
+            Assert.StartsWith("SERVER=(local)", FREnterprise.GetLocalConnectionString());
         }
 
         [Fact] // jobs 1 and 28: Init without parameters finds the product through the registry
