@@ -91,29 +91,22 @@ namespace TORLATIX.PassportReaderSdk
           img = resized;
         }
       }
-      try
+      if (compression > 0)
       {
-        if (compression > 0)
-        {
-          var codecInfo = GetEncoder(mime);
-          var encoder = System.Drawing.Imaging.Encoder.Quality;
-          using (var encoderParameters = new EncoderParameters(1))
-          {
-            encoderParameters.Param[0] = new EncoderParameter(encoder, compression);
-            img.Save(stream, codecInfo, encoderParameters);
-          }
-        }
-        else
-        {
-          var codecInfo = GetEncoder(mime);
-          img.Save(stream, codecInfo, null);
-        }
+        var codecInfo = GetEncoder(mime);
+        var encoder = System.Drawing.Imaging.Encoder.Quality;
+        var encoderParameters = new EncoderParameters(1);
+        encoderParameters.Param[0] = new EncoderParameter(encoder, compression);
+        img.Save(stream, codecInfo, encoderParameters);
+        encoderParameters.Dispose();
       }
-      finally
+      else
       {
-        if (resized != null)
-          resized.Dispose();
+        var codecInfo = GetEncoder(mime);
+        img.Save(stream, codecInfo, null);
       }
+      if (resized != null)
+        resized.Dispose();
     }
 
     public static string ConvImageType(ImageType it)
